@@ -53,9 +53,9 @@ namespace DalBalBluetoothAppl
                 mailtarget.From = "logs@logserver.example";
                 mailtarget.To = "logs@logserver.example";
                 mailtarget.Subject = "Error Blue World";
-                mailtarget.SmtpUsername = "logs@logserver.example";
+                mailtarget.SmtpUserName = "logs@logserver.example";
                 mailtarget.SmtpPassword = "SMTP_PASSWORD";
-                mailtarget.SmtpAuthentication = MailTarget.SmtpAuthenticationMode.Basic;
+                mailtarget.SmtpAuthentication = SmtpAuthenticationMode.Basic;
                 mailtarget.Layout = "${longdate} ${callsite} ${level} ${message} ${exception}";
 
                 // Step 4. Define rules

@@ -42,7 +42,7 @@ namespace DalBalBluetoothAppl
                 // The database file name comes from the "bd" key in the [setup] section of
                 // config.ini. The path is relative, so it is resolved against the process working
                 // directory.
-                return "Data Source=data\\bd\\" + bd + ";Version=3;Password=DB_PASSWORD_PLACEHOLDER;";
+                return "Data Source=" + System.IO.Path.Combine("data", "bd", bd) + ";Version=3;Password=DB_PASSWORD_PLACEHOLDER;";
             }
             catch(Exception e)
             {
@@ -51,7 +51,7 @@ namespace DalBalBluetoothAppl
             
             // Reached only when reading config.ini throws. The default file name database.db is
             // then used in the same folder.
-            return "Data Source=data\\bd\\database.db;Version=3;Password=DB_PASSWORD_PLACEHOLDER;";
+            return "Data Source=" + System.IO.Path.Combine("data", "bd", "database.db") + ";Version=3;Password=DB_PASSWORD_PLACEHOLDER;";
         }
 
         #region Documenation

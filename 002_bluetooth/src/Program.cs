@@ -2,7 +2,7 @@ using NetStubs;
 using System;
 using System.Windows.Forms;
 using System.IO;
-using DalBalBluetoothAppl.Log;
+using static DalBalBluetoothAppl.Log;
 
 
 namespace bluetooth

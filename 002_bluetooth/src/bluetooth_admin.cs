@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using DalBalBluetoothAppl.Objet;
-using DalBalBluetoothAppl.Log;
+using static DalBalBluetoothAppl.Log;
 
 using wcl;
 

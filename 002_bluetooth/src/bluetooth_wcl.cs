@@ -6,7 +6,8 @@ using System.Reflection;
 using DalBalBluetoothAppl;
 using DalBalBluetoothAppl.Objet;
 using DalBalBluetoothAppl.Bal;
-using DalBalBluetoothAppl.Log;
+using static DalBalBluetoothAppl.Log;
+using Bal = DalBalBluetoothAppl.Bal;
 
 namespace bluetooth
 {

@@ -1,5 +1,5 @@
 using DalBalBluetoothAppl.Bal;
-using DalBalBluetoothAppl.Log;
+using static DalBalBluetoothAppl.Log;
 using DalBalBluetoothAppl.Objet;
 using System;
 using System.Collections.Generic;

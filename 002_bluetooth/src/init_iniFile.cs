@@ -1,6 +1,6 @@
 using System;
 using DalBalBluetoothAppl;
-using DalBalBluetoothAppl.Log;
+using static DalBalBluetoothAppl.Log;
 namespace bluetooth
 {
     public class init_iniFile

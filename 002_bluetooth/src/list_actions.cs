@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DalBalBluetoothAppl.Objet;
 using DalBalBluetoothAppl.Bal;
-using DalBalBluetoothAppl.Log;
+using static DalBalBluetoothAppl.Log;
 using System.Reflection;
 using System.Resources;
 using System.IO;

@@ -11,7 +11,7 @@ namespace bluetooth
     using System.Windows.Forms;
     using DalBalBluetoothAppl;
     using DalBalBluetoothAppl.Bal;
-    using DalBalBluetoothAppl.Log;
+    using static DalBalBluetoothAppl.Log;
     using DalBalBluetoothAppl.Objet;
 
     /// <summary>

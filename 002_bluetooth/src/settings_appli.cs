@@ -9,7 +9,7 @@ using System.IO;
 using System.Reflection;
 using System.Resources;
 using DalBalBluetoothAppl;
-using DalBalBluetoothAppl.Log;
+using static DalBalBluetoothAppl.Log;
 
 namespace bluetooth
 {

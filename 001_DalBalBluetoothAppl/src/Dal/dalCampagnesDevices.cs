@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using Log;
+using static DalBalBluetoothAppl.Log;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Text;

@@ -1,5 +1,5 @@
 using System;
-using Log;
+using static DalBalBluetoothAppl.Log;
 using System.Reflection;
 
 namespace DalBalBluetoothAppl.Objet
