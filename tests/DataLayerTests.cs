@@ -55,11 +55,12 @@ namespace tests
         [Fact]
         public void IniFile_cle_absente_vide_et_valeurs_gardees_apres_Save_et_Load()
         {
-            using (var dossier = new DossierTravail())
+            using (new DossierTravail())
             {
                 var ini = new IniFile("config.ini", false);
-                Assert.Equal("", ini.GetValue("bluetooth", "pin"));
-                Assert.False(ini.SectionExist("bluetooth"));
+                Assert.Equal("", ini.GetValue("setup", "inconnue"));
+                Assert.Equal("", ini.GetValue("inconnue", "pin"));
+                Assert.False(ini.SectionExist("inconnue"));
                 ini.SetValue("bluetooth", "pin", "1234");
                 ini.SetValue("setup", "language", "english");
                 ini.Save();

@@ -1,29 +1,35 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace tests
 {
     /// <summary>
-    /// Dossier de travail temporaire du programme : config.ini, data/objets, data/logs et
-    /// data/bd/database.db (copie de db.setup). Il devient le dossier courant le temps du test.
+    /// Dossier de travail du programme, préparé comme Program.Main le fait (data/objets, data/logs,
+    /// data/bd avec la copie de db.setup, config.ini avec ses valeurs par défaut) et vidé à la fin.
+    /// Le programme lit ses objets sous Application.StartupPath et sa base sous le dossier courant :
+    /// comme au lancement depuis le dossier de sortie, les deux sont le même dossier.
     /// </summary>
     public sealed class DossierTravail : IDisposable
     {
-        public readonly string Chemin;
+        public readonly string Chemin = Application.StartupPath;
         private readonly string ancien = Directory.GetCurrentDirectory();
 
-        public DossierTravail(string config = "[setup]\nbd=database.db\nlanguage=french\n")
+        public DossierTravail(string config = "[setup]\nlanguage=french\n")
         {
-            Chemin = Path.Combine(Path.GetTempPath(), "bluetooth_" + Guid.NewGuid().ToString("N"));
+            Vider();
+            Directory.SetCurrentDirectory(Chemin);
             foreach (string dossier in new[] { "objets", "logs", "bd" })
             {
                 Directory.CreateDirectory(Path.Combine(Chemin, "data", dossier));
             }
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db.setup"), Path.Combine(Chemin, "data", "bd", "database.db"));
             File.WriteAllText(Path.Combine(Chemin, "config.ini"), config);
-            Directory.SetCurrentDirectory(Chemin);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db.setup"), Path.Combine(Chemin, "db.setup"), true);
+            bluetooth.init_iniFile.init();
+            bluetooth.init_iniFile.bdExiste(Chemin);
         }
 
         public string Objet(string nom)
@@ -31,10 +37,42 @@ namespace tests
             return Path.Combine(Chemin, "data", "objets", nom);
         }
 
+        private void Vider()
+        {
+            foreach (string fichier in new[] { "config.ini", "phones.txt", "db.setup" })
+            {
+                File.Delete(Path.Combine(Chemin, fichier));
+            }
+            if (Directory.Exists(Path.Combine(Chemin, "data"))) Directory.Delete(Path.Combine(Chemin, "data"), true);
+        }
+
         public void Dispose()
         {
             Directory.SetCurrentDirectory(ancien);
-            try { Directory.Delete(Chemin, true); } catch (IOException) { }
+            Vider();
+        }
+
+        /// <summary>Champ privé d'une page (les contrôles des pages sont privés).</summary>
+        public static T Champ<T>(object page, string nom)
+        {
+            return (T)page.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(page);
+        }
+
+        /// <summary>Appelle un gestionnaire privé d'une page, comme un clic de l'utilisateur.</summary>
+        public static object Appel(object page, string nom, params object[] arguments)
+        {
+            return page.GetType().GetMethod(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(page, arguments.Length == 0 ? new object[] { page, EventArgs.Empty } : arguments);
+        }
+
+        /// <summary>Laisse tourner la boucle de messages (les évènements de la radio passent par elle).</summary>
+        public static void Attendre(Func<bool> condition, int millisecondes = 10000)
+        {
+            DateTime fin = DateTime.Now.AddMilliseconds(millisecondes);
+            while (!condition() && DateTime.Now < fin)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

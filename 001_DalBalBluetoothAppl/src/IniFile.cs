@@ -87,7 +87,7 @@ namespace DalBalBluetoothAppl
                 }
                 sb.AppendLine();
             }
-            File.WriteAllText(fichier, sb.ToString(), Encoding.UTF8);
+            File.WriteAllText(fichier, sb.ToString(), new UTF8Encoding(false));
         }
 
         /// <summary>

@@ -131,7 +131,7 @@ namespace bluetooth
                 dataGridView_Campagnes.Columns["Actif"].DisplayIndex = 3;
                 dataGridView_Campagnes.Columns["Objet"].DisplayIndex = 2;
                 dataGridView_Campagnes.Columns["Description"].DisplayIndex = 1;
-                dataGridView_Campagnes.Columns["dateAjout"].HeaderText = resmgr.GetString("col_dateAjout");
+                dataGridView_Campagnes.Columns["DateAjout"].HeaderText = resmgr.GetString("col_dateAjout");
                 dataGridView_Campagnes.Columns["Description"].HeaderText = resmgr.GetString("col_description");
                 dataGridView_Campagnes.Columns["Type"].HeaderText = resmgr.GetString("col_typeCamp");
                 dataGridView_Campagnes.Columns["Actif"].HeaderText = resmgr.GetString("col_actif");
@@ -148,7 +148,6 @@ namespace bluetooth
         private void populateGrid_DevicesCampagnes() {
             try
             {
-                dataGridView_CampagnesDevices.DataSource = bsBindingSource_campagnesdevices;
                 var dataSrc = new SortableSearchableList<objCampagnesDevices>();
                 // With no campaign selected, the device binding source is left unchanged.
                 if (estSelect()) {
@@ -167,28 +166,29 @@ namespace bluetooth
                         dataSrc.Add(d);
                     }
                     bsBindingSource_campagnesdevices.DataSource = dataSrc;
+                    dataGridView_CampagnesDevices.DataSource = bsBindingSource_campagnesdevices;
 
                     dataGridView_CampagnesDevices.Columns["IDCampagneDevice"].Visible = false;
                     dataGridView_CampagnesDevices.Columns["IDCampagne"].Visible = false;
                     dataGridView_CampagnesDevices.Columns["IDDevice"].Visible = false;
-                    dataGridView_CampagnesDevices.Columns["fk_Description"].Visible = false;
-                    dataGridView_CampagnesDevices.Columns["fk_Type"].Visible = false;
-                    dataGridView_CampagnesDevices.Columns["date"].Width = 110;
-                    dataGridView_CampagnesDevices.Columns["fk_adresse"].Width = 120;
-                    dataGridView_CampagnesDevices.Columns["fk_nom"].Width = 150;
-                    dataGridView_CampagnesDevices.Columns["nbtentatives"].Width = 100;
-                    dataGridView_CampagnesDevices.Columns["status"].Width = 110;
+                    dataGridView_CampagnesDevices.Columns["Fk_description"].Visible = false;
+                    dataGridView_CampagnesDevices.Columns["Fk_type"].Visible = false;
+                    dataGridView_CampagnesDevices.Columns["Date"].Width = 110;
+                    dataGridView_CampagnesDevices.Columns["Fk_adresse"].Width = 120;
+                    dataGridView_CampagnesDevices.Columns["Fk_nom"].Width = 150;
+                    dataGridView_CampagnesDevices.Columns["NbTentatives"].Width = 100;
+                    dataGridView_CampagnesDevices.Columns["Status"].Width = 110;
                     // Visible order is date, fk_nom, status, nbtentatives, fk_adresse.
-                    dataGridView_CampagnesDevices.Columns["date"].DisplayIndex = 0;
-                    dataGridView_CampagnesDevices.Columns["fk_adresse"].DisplayIndex = 4;
-                    dataGridView_CampagnesDevices.Columns["fk_nom"].DisplayIndex = 1;
-                    dataGridView_CampagnesDevices.Columns["nbtentatives"].DisplayIndex = 3;
-                    dataGridView_CampagnesDevices.Columns["status"].DisplayIndex = 2;
-                    dataGridView_CampagnesDevices.Columns["date"].HeaderText = resmgr.GetString("col_date");
-                    dataGridView_CampagnesDevices.Columns["fk_adresse"].HeaderText = resmgr.GetString("col_adresse");
-                    dataGridView_CampagnesDevices.Columns["fk_nom"].HeaderText = resmgr.GetString("col_nom");
-                    dataGridView_CampagnesDevices.Columns["nbtentatives"].HeaderText = resmgr.GetString("col_tentatives");
-                    dataGridView_CampagnesDevices.Columns["status"].HeaderText = resmgr.GetString("col_status");
+                    dataGridView_CampagnesDevices.Columns["Date"].DisplayIndex = 0;
+                    dataGridView_CampagnesDevices.Columns["Fk_adresse"].DisplayIndex = 4;
+                    dataGridView_CampagnesDevices.Columns["Fk_nom"].DisplayIndex = 1;
+                    dataGridView_CampagnesDevices.Columns["NbTentatives"].DisplayIndex = 3;
+                    dataGridView_CampagnesDevices.Columns["Status"].DisplayIndex = 2;
+                    dataGridView_CampagnesDevices.Columns["Date"].HeaderText = resmgr.GetString("col_date");
+                    dataGridView_CampagnesDevices.Columns["Fk_adresse"].HeaderText = resmgr.GetString("col_adresse");
+                    dataGridView_CampagnesDevices.Columns["Fk_nom"].HeaderText = resmgr.GetString("col_nom");
+                    dataGridView_CampagnesDevices.Columns["NbTentatives"].HeaderText = resmgr.GetString("col_tentatives");
+                    dataGridView_CampagnesDevices.Columns["Status"].HeaderText = resmgr.GetString("col_status");
                 }
 
             }
@@ -255,14 +255,12 @@ namespace bluetooth
                     if (campagne != null) {
                         // Dependent rows (phone statuses, then days) are removed before the
                         // campaign row itself.
-                        CampagnesDevices.delete(idCampagne);
+                        CampagnesDevices.deleteByIdCampagne(idCampagne);
                         JoursCampagnes.deleteByIdCampagne(idCampagne);
                         Campagnes.delete(campagne);
-                        // Objet is appended with no separator, so it must carry its own leading
-                        // backslash. For example, "\promo.jpg" gives StartupPath +
-                        // "\data\objets\promo.jpg". A null Objet checks the folder path itself,
-                        // which File.Exists reports as absent.
-                        String pathObjets = Application.StartupPath + "\\data\\objets";
+                        // Objet is a bare file name inside data\objets. A null Objet checks the
+                        // folder path itself, which File.Exists reports as absent.
+                        String pathObjets = Application.StartupPath + "\\data\\objets\\";
                         String fichier = campagne.Objet;
                         if (File.Exists(pathObjets + fichier)) File.Delete(pathObjets + fichier);
                         populateGrid_Campagnes();

@@ -417,7 +417,7 @@ namespace bluetooth
 
 
                 dataGridView_Devices.Columns["Adresse"].Width = 120;
-                dataGridView_Devices.Columns["Fk_Brand"].Width = 155;
+                dataGridView_Devices.Columns["Fk_brand"].Width = 155;
                 dataGridView_Devices.Columns["Nom"].Width = 120;
                 dataGridView_Devices.Columns["Type"].Width = 120;
                 dataGridView_Devices.Columns["Blackliste"].Width = 70;
@@ -427,13 +427,13 @@ namespace bluetooth
                 // keep their generated indexes.
                 dataGridView_Devices.Columns["Nom"].DisplayIndex = 0;
                 dataGridView_Devices.Columns["Adresse"].DisplayIndex = 1;
-                dataGridView_Devices.Columns["Fk_Brand"].DisplayIndex = 2;
+                dataGridView_Devices.Columns["Fk_brand"].DisplayIndex = 2;
                 dataGridView_Devices.Columns["Type"].DisplayIndex = 3;
                 dataGridView_Devices.Columns["Blackliste"].DisplayIndex = 4;
 
 
                 dataGridView_Devices.Columns["Adresse"].HeaderText = resmgr.GetString("col_adresse");
-                dataGridView_Devices.Columns["Fk_Brand"].HeaderText = resmgr.GetString("col_marque");
+                dataGridView_Devices.Columns["Fk_brand"].HeaderText = resmgr.GetString("col_marque");
                 dataGridView_Devices.Columns["Nom"].HeaderText = resmgr.GetString("col_nom");
                 dataGridView_Devices.Columns["Type"].HeaderText = resmgr.GetString("col_type");
             }
@@ -449,7 +449,6 @@ namespace bluetooth
         {
             try
             {
-                dataGridView_CampagnesDevices.DataSource = this.bsBindingSource_campagnesdevices;
                 var sortableSearchableList = new SortableSearchableList<objCampagnesDevices>();
 
                 // With no device selected, the empty list still gets bound, which clears the
@@ -480,33 +479,34 @@ namespace bluetooth
                 }
 
                 bsBindingSource_campagnesdevices.DataSource = sortableSearchableList;
+                dataGridView_CampagnesDevices.DataSource = this.bsBindingSource_campagnesdevices;
 
 
                 dataGridView_CampagnesDevices.Columns["IDCampagneDevice"].Visible = false;
                 dataGridView_CampagnesDevices.Columns["IDCampagne"].Visible = false;
                 dataGridView_CampagnesDevices.Columns["IDDevice"].Visible = false;
-                dataGridView_CampagnesDevices.Columns["fk_nom"].Visible = false;
-                dataGridView_CampagnesDevices.Columns["fk_adresse"].Visible = false;
+                dataGridView_CampagnesDevices.Columns["Fk_nom"].Visible = false;
+                dataGridView_CampagnesDevices.Columns["Fk_adresse"].Visible = false;
 
-                dataGridView_CampagnesDevices.Columns["date"].Width = 110;
-                dataGridView_CampagnesDevices.Columns["nbtentatives"].Width = 100;
-                dataGridView_CampagnesDevices.Columns["status"].Width = 100;
-                dataGridView_CampagnesDevices.Columns["fk_Description"].Width = 185;
-                dataGridView_CampagnesDevices.Columns["fk_Type"].Width = 90;
-
-
-                dataGridView_CampagnesDevices.Columns["date"].DisplayIndex = 0;
-                dataGridView_CampagnesDevices.Columns["nbtentatives"].DisplayIndex = 5;
-                dataGridView_CampagnesDevices.Columns["status"].DisplayIndex = 4;
-                dataGridView_CampagnesDevices.Columns["fk_Description"].DisplayIndex = 1;
-                dataGridView_CampagnesDevices.Columns["fk_Type"].DisplayIndex = 3;
+                dataGridView_CampagnesDevices.Columns["Date"].Width = 110;
+                dataGridView_CampagnesDevices.Columns["NbTentatives"].Width = 100;
+                dataGridView_CampagnesDevices.Columns["Status"].Width = 100;
+                dataGridView_CampagnesDevices.Columns["Fk_description"].Width = 185;
+                dataGridView_CampagnesDevices.Columns["Fk_type"].Width = 90;
 
 
-                dataGridView_CampagnesDevices.Columns["fk_adresse"].HeaderText = resmgr.GetString("col_adresse");
-                dataGridView_CampagnesDevices.Columns["nbtentatives"].HeaderText = resmgr.GetString("col_tentatives");
-                dataGridView_CampagnesDevices.Columns["status"].HeaderText = resmgr.GetString("col_status");
-                dataGridView_CampagnesDevices.Columns["fk_Description"].HeaderText = resmgr.GetString("col_description");
-                dataGridView_CampagnesDevices.Columns["fk_Type"].HeaderText = resmgr.GetString("col_type");
+                dataGridView_CampagnesDevices.Columns["Date"].DisplayIndex = 0;
+                dataGridView_CampagnesDevices.Columns["NbTentatives"].DisplayIndex = 5;
+                dataGridView_CampagnesDevices.Columns["Status"].DisplayIndex = 4;
+                dataGridView_CampagnesDevices.Columns["Fk_description"].DisplayIndex = 1;
+                dataGridView_CampagnesDevices.Columns["Fk_type"].DisplayIndex = 3;
+
+
+                dataGridView_CampagnesDevices.Columns["Fk_adresse"].HeaderText = resmgr.GetString("col_adresse");
+                dataGridView_CampagnesDevices.Columns["NbTentatives"].HeaderText = resmgr.GetString("col_tentatives");
+                dataGridView_CampagnesDevices.Columns["Status"].HeaderText = resmgr.GetString("col_status");
+                dataGridView_CampagnesDevices.Columns["Fk_description"].HeaderText = resmgr.GetString("col_description");
+                dataGridView_CampagnesDevices.Columns["Fk_type"].HeaderText = resmgr.GetString("col_type");
             }
             catch (Exception ex)
             {

@@ -94,7 +94,7 @@ namespace bluetooth
             if ((!string.IsNullOrEmpty(this.txtNomFichier.Text) && ((this.cbColFond.SelectedIndex >= 0) && (this.cbColTexte.SelectedIndex >= 0))) && !string.IsNullOrEmpty(this.txtEncodeData.Text))
             {
                 Image qrcode = this.genPng();
-                qrcode.Save(Application.StartupPath + @"\data\objets\" + this.txtNomFichier.Text + ".png", ImageFormat.Png);
+                qrcode.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.txtNomFichier.Text + ".png"), ImageFormat.Png);
                 return (this.txtNomFichier.Text + ".png");
             }
             if (this.campagne != null)
@@ -107,7 +107,7 @@ namespace bluetooth
         public void putForm()
         {
             // Requires a campaign; its Objet is a file name inside data\objets.
-            this.pictureBox_resultat.Image = Image.FromFile(Application.StartupPath + @"\data\objets\" + this.campagne.Objet);
+            this.pictureBox_resultat.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.campagne.Objet));
         }
 
         public bool checkForm(bool force)

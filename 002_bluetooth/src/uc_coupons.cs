@@ -113,7 +113,7 @@ namespace bluetooth
                 Image img = genPng();
                 // This folder path is also built in checkForm and putForm, so all three must stay
                 // the same.
-                img.Save(@System.Windows.Forms.Application.StartupPath + @"\data\objets\" + txtNomFichier.Text + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                img.Save(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "data", "objets", txtNomFichier.Text + ".png"), System.Drawing.Imaging.ImageFormat.Png);
                 return txtNomFichier.Text + ".png";
             }
             else if (this.campagne != null)
@@ -126,7 +126,7 @@ namespace bluetooth
         public void putForm()
         {
             // Image.FromFile keeps the file open while the image is in use.
-            pictureBox_resultat.Image = Image.FromFile(@System.Windows.Forms.Application.StartupPath + @"\data\objets\" + campagne.Objet);
+            pictureBox_resultat.Image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "data", "objets", campagne.Objet));
         }
 
         public bool checkForm(bool force)

@@ -113,12 +113,12 @@ namespace bluetooth
 
         }
 
-        private System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btLoad;
         private System.Windows.Forms.TextBox txtFichier;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label labelAncien;
         private System.Windows.Forms.Label lblAncienFichier;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        protected System.Windows.Forms.PictureBox pictureBox1;
     }
 }

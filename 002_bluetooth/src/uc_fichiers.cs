@@ -16,6 +16,10 @@ namespace bluetooth
 
         objCampagnes campagne;
 
+        // Filtre du dialogue et message d'erreur, que les éditeurs musique et vidéo remplacent
+        protected string filtre = "All files (*.*)|*.*";
+        protected string cleErreur = "uc_fichier_1";
+
         public List<string> lis_erreur = new List<string>();
         readonly ResourceManager resmgr = new ResourceManager("bluetooth.global", Assembly.GetExecutingAssembly());
         
@@ -39,7 +43,7 @@ namespace bluetooth
 
 
             openFileDialog1.InitialDirectory = "c:\\";
-            openFileDialog1.Filter = "All files (*.*)|*.*";
+            openFileDialog1.Filter = filtre;
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.RestoreDirectory = true;
 
@@ -108,7 +112,7 @@ namespace bluetooth
             {
                 return true;
             }
-            lis_erreur.Add(resmgr.GetString("uc_fichier_1"));
+            lis_erreur.Add(resmgr.GetString(cleErreur));
             return false;
 
         }

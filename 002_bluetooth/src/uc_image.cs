@@ -124,7 +124,7 @@ namespace bluetooth
                         byte[] resize = bluetooth.Resize.ResizeImageFile(img_path + nom_fichier, Convert.ToInt32(newDim));
                         System.IO.MemoryStream memStream = new System.IO.MemoryStream(resize);
                         Image ImgResized = Image.FromStream(memStream);
-                        ImgResized.Save(img_path + nom_fichier);
+                        ImgResized.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", nom_fichier));
                     }
 
                 }
@@ -147,7 +147,7 @@ namespace bluetooth
             this.lblAncienFichier.Text = campagne.Objet;
             // Requires campagne.Objet to name an image in data\objets; this loaded image holds
             // that file open until GetFile disposes it.
-            this.pictureBox_actuelle.Image = Image.FromFile(Application.StartupPath + "\\data\\objets\\" + campagne.Objet);
+            this.pictureBox_actuelle.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "data", "objets", campagne.Objet));
             this.pictureBox_actuelle.Visible = true;
 
             this.lblAncienFichier.Visible = true;

@@ -1,0 +1,45 @@
+using System.Linq;
+using System.Windows.Forms;
+using bluetooth;
+using Xunit;
+
+namespace tests
+{
+    public class MainTests
+    {
+        [Fact]
+        public void Main_ouvre_a_propos_et_chaque_element_de_navigation_met_sa_page()
+        {
+            using (new DossierTravail())
+            using (var fenetre = new main())
+            {
+                var contenu = DossierTravail.Champ<Panel>(fenetre, "panel_contenu");
+                Assert.IsType<apropos>(Assert.Single(contenu.Controls.Cast<Control>()));
+                Assert.Equal("Proximité inactive", DossierTravail.Champ<ToolStripStatusLabel>(fenetre, "toolStripStatus_Activite").Text);
+
+                DossierTravail.Appel(fenetre, "pbCampActives_Click");
+                Assert.IsType<list_actions>(Assert.Single(contenu.Controls.Cast<Control>()));
+                DossierTravail.Appel(fenetre, "pbAddQRCode_Click");
+                Assert.IsType<gest_actions>(Assert.Single(contenu.Controls.Cast<Control>()));
+                DossierTravail.Appel(fenetre, "pbMobile_Click");
+                Assert.IsType<list_mobile>(Assert.Single(contenu.Controls.Cast<Control>()));
+                DossierTravail.Appel(fenetre, "pbBluetooth_Click");
+                Assert.IsType<bluetooth_noradio>(Assert.Single(contenu.Controls.Cast<Control>()));
+                DossierTravail.Appel(fenetre, "nousContacterToolStripMenuItem_Click");
+                Assert.IsType<contact>(Assert.Single(contenu.Controls.Cast<Control>()));
+            }
+        }
+
+        [Fact]
+        public void Un_module_a_zero_grise_son_element()
+        {
+            using (new DossierTravail("[setup]\nlanguage=french\n[module]\nmoduleVideo=0\n"))
+            using (var fenetre = new main())
+            {
+                Assert.False(DossierTravail.Champ<Control>(fenetre, "pbAddVideo").Enabled);
+                Assert.False(DossierTravail.Champ<Control>(fenetre, "lblAddVideo").Enabled);
+                Assert.True(DossierTravail.Champ<Control>(fenetre, "pbAddImage").Enabled);
+            }
+        }
+    }
+}
