@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -52,16 +54,51 @@ namespace tests
             Vider();
         }
 
-        /// <summary>Champ privé d'une page (les contrôles des pages sont privés).</summary>
+        private const BindingFlags Membres = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+
+        /// <summary>Champ privé d'une page (les contrôles des pages sont privés), cherché aussi dans ses classes de base.</summary>
         public static T Champ<T>(object page, string nom)
         {
-            return (T)page.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(page);
+            for (Type type = page.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo champ = type.GetField(nom, Membres);
+                if (champ != null) return (T)champ.GetValue(page);
+            }
+            throw new MissingFieldException(page.GetType().Name, nom);
         }
 
         /// <summary>Appelle un gestionnaire privé d'une page, comme un clic de l'utilisateur.</summary>
         public static object Appel(object page, string nom, params object[] arguments)
         {
-            return page.GetType().GetMethod(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(page, arguments.Length == 0 ? new object[] { page, EventArgs.Empty } : arguments);
+            for (Type type = page.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo methode = type.GetMethod(nom, Membres);
+                if (methode != null) return methode.Invoke(page, arguments.Length == 0 ? new object[] { page, EventArgs.Empty } : arguments);
+            }
+            throw new MissingMethodException(page.GetType().Name, nom);
+        }
+
+        /// <summary>
+        /// Lance l'action ; chaque boîte de message qu'elle ouvre (printMsg) est fermée aussitôt et son
+        /// texte est rendu, dans l'ordre.
+        /// </summary>
+        public static List<string> Messages(Action action)
+        {
+            var textes = new List<string>();
+            using (var minuteur = new Timer { Interval = 50 })
+            {
+                minuteur.Tick += (s, e) =>
+                {
+                    foreach (Form boite in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                    {
+                        textes.Add((string)boite.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(boite));
+                        boite.Close();
+                    }
+                };
+                minuteur.Start();
+                action();
+            }
+            return textes;
         }
 
         /// <summary>Laisse tourner la boucle de messages (les évènements de la radio passent par elle).</summary>
