@@ -362,6 +362,7 @@ namespace bluetooth
             this.Controls.Add(this.groupBox_Filtrer);
             this.Font = null;
             this.Name = "list_mobile";
+            this.Load += new EventHandler(this.list_mobile_Load);
             ((ISupportInitialize)this.dataGridView_Devices).EndInit();
             ((ISupportInitialize)this.dataGridView_CampagnesDevices).EndInit();
             this.groupBox_Filtrer.ResumeLayout(false);
@@ -384,7 +385,6 @@ namespace bluetooth
         {
             try
             {
-                dataGridView_Devices.DataSource = this.bsBindingSource_devices;
                 var sortableSearchableList = new SortableSearchableList<objDevices>();
 
                 // The placeholder row still has SelectedIndex 0, so its Id is passed as the maker
@@ -407,6 +407,7 @@ namespace bluetooth
                 // Reassigning the list rebinds the grid and raises SelectionChanged, so the
                 // campaign grid is refilled as part of this call.
                 bsBindingSource_devices.DataSource = sortableSearchableList;
+                dataGridView_Devices.DataSource = this.bsBindingSource_devices;
 
 
                 // Columns are generated from the bound object's properties, so they exist only
@@ -699,6 +700,15 @@ namespace bluetooth
             {
                 ExceptionLoggerWithSmtp.Error("list_mobile.btSupprimer_Click {0} - Version {1}", ex.Message, Assembly.GetExecutingAssembly().GetName().Version);
             }
+        }
+
+        /// <summary>
+        /// Mono refait les colonnes de la grille à la création de son handle, quand la page est
+        /// affichée : leur réglage est donc repris une fois la page chargée.
+        /// </summary>
+        private void list_mobile_Load(object sender, EventArgs e)
+        {
+            populateGrid_Devices();
         }
 
         private void btFiltrer_Click(object sender, EventArgs e)
