@@ -101,7 +101,6 @@ namespace bluetooth
             try {
                 // The same binding sources are reused on every refresh; only their DataSource is
                 // replaced.
-                dataGridView_Campagnes.DataSource = bsBindingSource_campagnes;
                 var dataSrc = new SortableSearchableList<objCampagnes>();
                 // SelectedIndex is -1 only when the combo has no items. Then null is passed
                 // instead of a type.
@@ -113,6 +112,8 @@ namespace bluetooth
                     dataSrc.Add(c);
                 }
                 bsBindingSource_campagnes.DataSource = dataSrc;
+                // Lié après ses données : Mono ne crée les colonnes qu'à la liaison de la grille
+                dataGridView_Campagnes.DataSource = bsBindingSource_campagnes;
 
                 // Columns are generated from objCampagnes property names when the binding source
                 // gets its data. A name that does not match makes the indexer return null; the
@@ -331,6 +332,14 @@ namespace bluetooth
             {
                 ExceptionLoggerWithSmtp.Error("list_actions.btDesactiver_Click {0} - Version {1}", er.Message, Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
+        }
+
+        /// <summary>
+        /// Mono refait les colonnes de la grille à la création de son handle, quand la page est
+        /// affichée : leur réglage est donc repris une fois la page chargée.
+        /// </summary>
+        private void list_actions_Load(object sender, EventArgs e) {
+            populateGrid_Campagnes();
         }
 
         private void btFiltrer_Click(object sender, EventArgs e) {
@@ -620,6 +629,7 @@ namespace bluetooth
             Controls.Add(groupBox_Campagne);
             Controls.Add(groupBox_Filtre);
             Name = "list_actions";
+            Load += new EventHandler(list_actions_Load);
             ((ISupportInitialize)dataGridView_CampagnesDevices).EndInit();
             groupBox_Filtre.ResumeLayout(false);
             groupBox_Filtre.PerformLayout();

@@ -1,0 +1,508 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using bluetooth;
+using DalBalBluetoothAppl.Bal;
+using Xunit;
+
+namespace tests
+{
+    public class CampagnesTests
+    {
+        #region Outils
+
+        /// <summary>Clique l'élément de navigation de main et rend la page qu'il met dans panel_contenu.</summary>
+        private static T Ouvrir<T>(main fenetre, string element) where T : Control
+        {
+            DossierTravail.Appel(fenetre, element);
+            return (T)DossierTravail.Champ<Panel>(fenetre, "panel_contenu").Controls[0];
+        }
+
+        private static List<string> Enregistrer(gest_actions page)
+        {
+            return DossierTravail.Messages(() => DossierTravail.Appel(page, "btEnregistrer_Click"));
+        }
+
+        private static T Champ<T>(object page, string nom)
+        {
+            return DossierTravail.Champ<T>(page, nom);
+        }
+
+        /// <summary>Remplit les généralités et coche le lundi de 08:30 à 18:00.</summary>
+        private static void Generalites(gest_actions page, string description)
+        {
+            Champ<TextBox>(page, "txtDescription").Text = description;
+            uc_jour lundi = Champ<uc_jour>(page, "uc_jour_lundi");
+            Champ<CheckBox>(lundi, "cbJour").Checked = true;
+            Champ<TextBox>(lundi, "txtDe").Text = "08:30";
+            Champ<TextBox>(lundi, "txtA").Text = "18:00";
+        }
+
+        /// <summary>Image PNG unie, faite pour le test, hors de data/objets.</summary>
+        private static string ImageSource(DossierTravail dossier, string nom, int largeur, int hauteur)
+        {
+            string chemin = Path.Combine(dossier.Chemin, "data", nom);
+            using (var bmp = new Bitmap(largeur, hauteur))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.Orange);
+                bmp.Save(chemin, ImageFormat.Png);
+            }
+            return chemin;
+        }
+
+        private static Size Taille(string chemin)
+        {
+            using (var img = Image.FromStream(new MemoryStream(File.ReadAllBytes(chemin))))
+            {
+                return img.Size;
+            }
+        }
+
+        /// <summary>Sélectionne dans une grille la ligne dont la colonne porte la valeur, comme un clic de l'utilisateur.</summary>
+        private static void Selectionner(DataGridView grille, string colonne, string valeur)
+        {
+            DataGridViewRow ligne = grille.Rows.Cast<DataGridViewRow>().Single(r => valeur.Equals(r.Cells[colonne].Value?.ToString()));
+            grille.CurrentCell = ligne.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            ligne.Selected = true;
+        }
+
+        /// <summary>Ouvre la liste des campagnes actives, sélectionne la campagne et clique « Modifier ».</summary>
+        private static gest_actions Modifier(main fenetre, string id)
+        {
+            var liste = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+            Selectionner(Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
+            DossierTravail.Appel(liste, "btModifier_Click");
+            return Assert.IsType<gest_actions>(DossierTravail.Champ<Panel>(fenetre, "panel_contenu").Controls[0]);
+        }
+
+        private static List<string> Lignes(DataGridView grille, string colonne)
+        {
+            return grille.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[colonne].Value?.ToString()).ToList();
+        }
+
+        private static IEnumerable<string> Entetes(DataGridView grille)
+        {
+            return grille.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).OrderBy(t => t);
+        }
+
+        /// <summary>Campagne enregistrée par les classes Bal, avec son image dans data/objets et ses sept jours (lundi 08:30-18:00).</summary>
+        private static string Campagne(DossierTravail dossier, string description, bool actif, string objet = null)
+        {
+            objet = objet ?? description.ToLowerInvariant() + ".png";
+            using (var bmp = new Bitmap(120, 160))
+            {
+                bmp.Save(dossier.Objet(objet), ImageFormat.Png);
+            }
+            string id = Campagnes.insert(description, FormatsFichiers.getTypeByObjet(objet), actif, objet, "moduleImage", false, "");
+            for (int jour = 1; jour <= 7; jour++)
+            {
+                JoursCampagnes.insert(jour.ToString(), id, jour == 2 ? "8.3" : "0", jour == 2 ? "18" : "23.59", jour == 2);
+            }
+            return id;
+        }
+
+        /// <summary>Statut d'envoi d'une campagne à un mobile, inséré par les classes Bal.</summary>
+        private static string Statut(string idCampagne, string adresse, string nom, string statut)
+        {
+            if (Devices.getDeviceByAdresse(adresse) == null) Devices.insert(adresse, nom, "Phone", false);
+            string idDevice = Devices.getDeviceByAdresse(adresse).IDDevice;
+            CampagnesDevices.insert(idCampagne, idDevice);
+            var ligne = CampagnesDevices.getCampagnesDevicesByIdDeviceANDIdCampagne(idCampagne, idDevice);
+            CampagnesDevices.update(ligne.IDCampagneDevice, idCampagne, idDevice, statut, "1");
+            return ligne.IDCampagneDevice;
+        }
+
+        #endregion
+
+        #region Nouvelles campagnes
+
+        [Fact]
+        public void Campagne_image_copiee_redimensionnee_avec_son_pere_et_ses_jours()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                string pere = Campagnes.insert("Accueil", "image", true, "accueil.png", "moduleImage", false, "");
+                string source = ImageSource(dossier, "affiche.png", 400, 300);
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    var page = Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
+                    Generalites(page, "Affiche d'été");
+                    Champ<RadioButton>(page, "rbActifNon").Checked = true;
+                    Champ<ComboBox>(page, "cbCampagnePere").SelectedValue = pere;
+                    Champ<CheckBox>(page, "cbDoitRecevoirPere").Checked = true;
+                    var image = Champ<uc_image>(page, "contr_image");
+                    Champ<OpenFileDialog>(image, "openFileDialog1").FileName = source;
+                    Champ<TextBox>(image, "txtImage").Text = source;
+                    Champ<ComboBox>(image, "cbRedim").SelectedIndex = 2;
+
+                    Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                }
+
+                var campagne = Campagnes.getAllCampagnesByFiltre(null, null, null, null).Single(c => c.Description == "Affiche d'été");
+                Assert.Equal("affiche.png", campagne.Objet);
+                Assert.Equal("image", campagne.Type);
+                Assert.Equal("moduleImage", campagne.Module);
+                Assert.False(campagne.Actif);
+                Assert.Equal(pere, campagne.IDCampagnePere);
+                Assert.True(campagne.DoitRecevoirLePere);
+                Assert.Equal(new Size(200, 150), Taille(dossier.Objet("affiche.png")));
+                Assert.Equal(new Size(400, 300), Taille(source));
+
+                var jours = JoursCampagnes.getJoursCampagnesByIdCampagne(campagne.IDCampagne);
+                Assert.Equal(7, jours.Count);
+                var lundi = Assert.Single(jours, j => j.Actif);
+                Assert.Equal("2", lundi.IDJour);
+                Assert.Equal("8.3", lundi.HeureDebut);
+                Assert.Equal("18", lundi.HeureFin);
+            }
+        }
+
+        [Fact]
+        public void Campagne_fichier_copiee_sous_un_nom_libre()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                string source = Path.Combine(dossier.Chemin, "data", "tarifs.txt");
+                File.WriteAllText(source, "Tarifs 2024");
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    foreach (string description in new[] { "Tarifs", "Tarifs bis" })
+                    {
+                        var page = Ouvrir<gest_actions>(fenetre, "pbAddFichier_Click");
+                        Generalites(page, description);
+                        var fichier = Champ<uc_fichiers>(page, "contr_fichier");
+                        Champ<OpenFileDialog>(fichier, "openFileDialog1").FileName = source;
+                        Champ<TextBox>(fichier, "txtFichier").Text = source;
+                        Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                    }
+                }
+
+                var campagnes = Campagnes.getAllCampagnesByFiltre(null, null, "True", null);
+                Assert.Equal("tarifs.txt", campagnes.Single(c => c.Description == "Tarifs").Objet);
+                var bis = campagnes.Single(c => c.Description == "Tarifs bis");
+                Assert.Equal("tarifs_1.txt", bis.Objet);
+                Assert.Equal("text", bis.Type);
+                Assert.Equal("moduleFichier", bis.Module);
+                Assert.Equal("Tarifs 2024", File.ReadAllText(dossier.Objet("tarifs_1.txt")));
+                Assert.Equal(7, JoursCampagnes.getJoursCampagnesByIdCampagne(bis.IDCampagne).Count);
+            }
+        }
+
+        [Fact]
+        public void Coupon_genere_previsualise_puis_enregistre_en_png()
+        {
+            using (var dossier = new DossierTravail())
+            using (var fenetre = new main())
+            {
+                fenetre.Show();
+                var page = Ouvrir<gest_actions>(fenetre, "pbAddGenImage_Click");
+                Generalites(page, "Bon de réduction");
+                var coupon = Champ<uc_coupons>(page, "contr_coupons");
+                Champ<TextBox>(coupon, "txtContenu").Text = "-20 %";
+                Champ<ComboBox>(coupon, "cbColFond").SelectedItem = "Navy";
+                Champ<ComboBox>(coupon, "cbColTexte").SelectedItem = "White";
+                Champ<ComboBox>(coupon, "cbTaille").SelectedIndex = 9;
+                Champ<ComboBox>(coupon, "cbRedim").SelectedIndex = 1;
+                Champ<RadioButton>(coupon, "rbHG").Checked = true;
+                Champ<TextBox>(coupon, "txtNomFichier").Text = "bon";
+
+                Assert.Empty(DossierTravail.Messages(() => DossierTravail.Appel(coupon, "btGenerer_Click")));
+                Assert.Equal(new Size(150, 200), Champ<PictureBox>(coupon, "pictureBox_resultat").Image.Size);
+                Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+
+                var campagne = Campagnes.getAllCampagnesByFiltre(null, null, null, null).Single();
+                Assert.Equal("bon.png", campagne.Objet);
+                Assert.Equal("image", campagne.Type);
+                Assert.Equal("moduleCoupon", campagne.Module);
+                using (var png = new Bitmap(new MemoryStream(File.ReadAllBytes(dossier.Objet("bon.png")))))
+                {
+                    Assert.Equal(new Size(150, 200), png.Size);
+                    // Fond marine partout en bas, texte blanc en haut à gauche
+                    Assert.Equal(Color.Navy.ToArgb(), png.GetPixel(140, 190).ToArgb());
+                    Assert.Contains(Enumerable.Range(0, 60).SelectMany(x => Enumerable.Range(0, 25).Select(y => png.GetPixel(x, y))), p => p.R > 200 && p.B > 200);
+                    Assert.DoesNotContain(Enumerable.Range(0, 150).SelectMany(x => Enumerable.Range(100, 100).Select(y => png.GetPixel(x, y))), p => p.ToArgb() != Color.Navy.ToArgb());
+                }
+
+                // Rouvert par « Modifier », le coupon montre son image et se réenregistre tel quel
+                page = Modifier(fenetre, campagne.IDCampagne);
+                Assert.Equal(new Size(150, 200), Champ<PictureBox>(Champ<uc_coupons>(page, "contr_coupons"), "pictureBox_resultat").Image.Size);
+                Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                Assert.Equal("bon.png", Campagnes.getCampagneByIdCampagne(campagne.IDCampagne).Objet);
+            }
+        }
+
+        [Fact]
+        public void QRCode_enregistre_en_png_que_ZXing_relit()
+        {
+            using (var dossier = new DossierTravail())
+            using (var fenetre = new main())
+            {
+                fenetre.Show();
+                var page = Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
+                Generalites(page, "Lien promo");
+                var qr = Champ<uc_codebarre>(page, "contr_codebarre");
+                Champ<TextBox>(qr, "txtEncodeData").Text = "https://exemple.fr/promo?code=ETE24";
+                Champ<TextBox>(qr, "txtContenu").Text = "Scannez-moi";
+                Champ<ComboBox>(qr, "cbColFond").SelectedItem = "White";
+                Champ<ComboBox>(qr, "cbColTexte").SelectedItem = "Black";
+                Champ<ComboBox>(qr, "cbRedim").SelectedIndex = 1;
+                Champ<TextBox>(qr, "txtNomFichier").Text = "promo";
+
+                Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+
+                var campagne = Campagnes.getAllCampagnesByFiltre(null, null, null, null).Single();
+                Assert.Equal("promo.png", campagne.Objet);
+                Assert.Equal("moduleQRCode", campagne.Module);
+                page = Modifier(fenetre, campagne.IDCampagne);
+                Assert.Equal(new Size(150, 200), Champ<PictureBox>(Champ<uc_codebarre>(page, "contr_codebarre"), "pictureBox_resultat").Image.Size);
+                using (var png = new Bitmap(new MemoryStream(File.ReadAllBytes(dossier.Objet("promo.png")))))
+                {
+                    Assert.Equal(new Size(150, 200), png.Size);
+                    var lecteur = new ZXing.BarcodeReader();
+                    lecteur.Options.TryHarder = true;
+                    Assert.Equal("https://exemple.fr/promo?code=ETE24", lecteur.Decode(png)?.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void Formulaire_sans_description_ni_contenu_refuse_avec_ses_messages()
+        {
+            using (var dossier = new DossierTravail())
+            using (var fenetre = new main())
+            {
+                fenetre.Show();
+                var image = Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
+                Champ<CheckBox>(image, "cbDoitRecevoirPere").Checked = true;
+                string message = Assert.Single(Enregistrer(image));
+                Assert.StartsWith("Le formulaire contient des erreurs :", message);
+                Assert.Contains("- La description est obligatoire.", message);
+                Assert.Contains("- Choisissez la campagne père à recevoir.", message);
+                Assert.Contains("- Choisissez une image et sa taille.", message);
+
+                var fichier = Ouvrir<gest_actions>(fenetre, "pbAddFichier_Click");
+                Champ<TextBox>(fichier, "txtDescription").Text = "Tarifs";
+                message = Assert.Single(Enregistrer(fichier));
+                Assert.Contains("- Choisissez un fichier.", message);
+                Assert.DoesNotContain("description", message);
+
+                // Coupon : couleurs et nom manquants, à l'aperçu comme à l'enregistrement ; un nom déjà pris est refusé
+                var coupon = Ouvrir<gest_actions>(fenetre, "pbAddGenImage_Click");
+                Champ<TextBox>(coupon, "txtDescription").Text = "Bon";
+                var generateur = Champ<uc_coupons>(coupon, "contr_coupons");
+                message = Assert.Single(DossierTravail.Messages(() => DossierTravail.Appel(generateur, "btGenerer_Click")));
+                Assert.Null(Champ<PictureBox>(generateur, "pictureBox_resultat").Image);
+                foreach (string texte in new[] { message, Assert.Single(Enregistrer(coupon)) })
+                {
+                    Assert.Contains("- Choisissez la couleur de fond.", texte);
+                    Assert.Contains("- Choisissez la couleur du texte.", texte);
+                    Assert.Contains("- Le nom du fichier est obligatoire.", texte);
+                }
+                File.WriteAllText(dossier.Objet("bon.png"), "");
+                Champ<ComboBox>(generateur, "cbColFond").SelectedItem = "Navy";
+                Champ<ComboBox>(generateur, "cbColTexte").SelectedItem = "White";
+                Champ<TextBox>(generateur, "txtNomFichier").Text = "bon";
+                Assert.EndsWith("- Un fichier porte déjà ce nom.\n", Assert.Single(Enregistrer(coupon)));
+
+                var qr = Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
+                message = Assert.Single(Enregistrer(qr));
+                Assert.Contains("- La description est obligatoire.", message);
+                Assert.Contains("- Choisissez la couleur du code.", message);
+                Assert.Contains("- Le texte à encoder est obligatoire.", message);
+
+                Assert.Empty(Campagnes.getAllCampagnesByFiltre(null, null, null, null));
+            }
+        }
+
+        [Fact]
+        public void Desactiver_les_autres_campagnes_ne_laisse_active_que_la_campagne_enregistree()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                Campagne(dossier, "Soldes", true);
+                Campagne(dossier, "Rentrée", true);
+                string source = ImageSource(dossier, "noel.png", 100, 100);
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    var page = Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
+                    Generalites(page, "Noël");
+                    Champ<CheckBox>(page, "cbDesactiver").Checked = true;
+                    var image = Champ<uc_image>(page, "contr_image");
+                    Champ<OpenFileDialog>(image, "openFileDialog1").FileName = source;
+                    Champ<TextBox>(image, "txtImage").Text = source;
+                    Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                }
+
+                Assert.Equal("Noël", Assert.Single(Campagnes.GetCampagnesActives()).Description);
+                Assert.Equal(3, Campagnes.getAllCampagnesByFiltre(null, null, null, null).Count);
+            }
+        }
+
+        #endregion
+
+        #region Listes des campagnes
+
+        [Fact]
+        public void Modifier_rouvre_l_editeur_rempli_et_enregistre_sans_changer_le_contenu()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                string pere = Campagne(dossier, "Accueil", false);
+                string id = Campagne(dossier, "Soldes", true);
+                var soldes = Campagnes.getCampagneByIdCampagne(id);
+                soldes.IDCampagnePere = pere;
+                soldes.DoitRecevoirLePere = true;
+                Campagnes.update(soldes);
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    var page = Modifier(fenetre, id);
+
+                    Assert.Equal("Soldes", Champ<TextBox>(page, "txtDescription").Text);
+                    Assert.True(Champ<RadioButton>(page, "rbActifOui").Checked);
+                    Assert.Equal(pere, Champ<ComboBox>(page, "cbCampagnePere").SelectedValue);
+                    Assert.True(Champ<CheckBox>(page, "cbDoitRecevoirPere").Checked);
+                    uc_jour lundi = Champ<uc_jour>(page, "uc_jour_lundi");
+                    Assert.True(lundi.estActif());
+                    Assert.Equal("08:30", Champ<TextBox>(lundi, "txtDe").Text);
+                    Assert.Equal("18:00", Champ<TextBox>(lundi, "txtA").Text);
+                    uc_jour mardi = Champ<uc_jour>(page, "uc_jour_mardi");
+                    Assert.False(mardi.estActif());
+                    Assert.Equal("23:59", Champ<TextBox>(mardi, "txtA").Text);
+                    var image = Champ<uc_image>(page, "contr_image");
+                    Assert.Equal("soldes.png", Champ<Label>(image, "lblAncienFichier").Text);
+                    Assert.Equal(new Size(120, 160), Champ<PictureBox>(image, "pictureBox_actuelle").Image.Size);
+
+                    Champ<TextBox>(page, "txtDescription").Text = "Soldes d'hiver";
+                    Champ<TextBox>(Champ<uc_jour>(page, "uc_jour_samedi"), "txtDe").Text = "10:05";
+                    Champ<CheckBox>(Champ<uc_jour>(page, "uc_jour_samedi"), "cbJour").Checked = true;
+                    Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                }
+
+                var campagne = Campagnes.getCampagneByIdCampagne(id);
+                Assert.Equal("Soldes d'hiver", campagne.Description);
+                Assert.Equal("soldes.png", campagne.Objet);
+                Assert.True(File.Exists(dossier.Objet("soldes.png")));
+                var jours = JoursCampagnes.getJoursCampagnesByIdCampagne(id);
+                Assert.Equal(7, jours.Count);
+                Assert.Equal(new[] { "2", "7" }, jours.Where(j => j.Actif).Select(j => j.IDJour).OrderBy(j => j));
+                Assert.Equal("10.05", jours.Single(j => j.IDJour == "7").HeureDebut);
+            }
+        }
+
+        [Fact]
+        public void Listes_filtrent_par_type_et_activer_desactiver_deplace_la_campagne()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                string id = Campagne(dossier, "Soldes", true);
+                Campagne(dossier, "Tarifs", true, "tarifs.txt");
+                Campagne(dossier, "Archives", false);
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    var actives = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                    var grille = Champ<DataGridView>(actives, "dataGridView_Campagnes");
+                    Assert.Equal(new[] { "Actif", "Date d'ajout", "Description", "Objet", "Type" }, Entetes(grille));
+                    Assert.Equal(new[] { "Soldes", "Tarifs" }, Lignes(grille, "Description").OrderBy(d => d));
+                    Champ<ComboBox>(actives, "cbType").SelectedValue = "text";
+                    DossierTravail.Appel(actives, "btFiltrer_Click");
+                    Assert.Equal(new[] { "Tarifs" }, Lignes(grille, "Description"));
+                    Champ<ComboBox>(actives, "cbType").SelectedValue = "image";
+                    DossierTravail.Appel(actives, "btFiltrer_Click");
+
+                    Selectionner(grille, "IDCampagne", id);
+                    Assert.True(Champ<Button>(actives, "btDesactiver").Enabled);
+                    Assert.False(Champ<Button>(actives, "btActiver").Enabled);
+                    Assert.Equal(new[] { "La campagne a été désactivée." }, DossierTravail.Messages(() => DossierTravail.Appel(actives, "btDesactiver_Click")));
+                    Assert.Empty(Lignes(grille, "Description"));
+
+                    var inactives = Ouvrir<list_actions>(fenetre, "pbCampInactives_Click");
+                    grille = Champ<DataGridView>(inactives, "dataGridView_Campagnes");
+                    Assert.Equal(new[] { "Archives", "Soldes" }, Lignes(grille, "Description").OrderBy(d => d));
+                    Selectionner(grille, "IDCampagne", id);
+                    Assert.True(Champ<Button>(inactives, "btActiver").Enabled);
+                    Assert.False(Champ<Button>(inactives, "btDesactiver").Enabled);
+                    Assert.Equal(new[] { "La campagne a été activée." }, DossierTravail.Messages(() => DossierTravail.Appel(inactives, "btActiver_Click")));
+                    Assert.Equal(new[] { "Archives" }, Lignes(grille, "Description"));
+
+                    grille = Champ<DataGridView>(Ouvrir<list_actions>(fenetre, "pbCampActives_Click"), "dataGridView_Campagnes");
+                    Assert.Equal(new[] { "Soldes", "Tarifs" }, Lignes(grille, "Description").OrderBy(d => d));
+                }
+                Assert.True(Campagnes.getCampagneByIdCampagne(id).Actif);
+            }
+        }
+
+        [Fact]
+        public void Supprimer_efface_la_campagne_ses_jours_ses_statuts_et_son_fichier()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                string id = Campagne(dossier, "Soldes", true);
+                string autre = Campagne(dossier, "Rentrée", true);
+                Statut(id, "001A7D112233", "Phone A", CampagnesDevices.returnEnvoye);
+                Statut(id, "001A7D445566", "Phone B", CampagnesDevices.returnEchec);
+                Statut(autre, "001A7D112233", "Phone A", CampagnesDevices.returnEnvoye);
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    var liste = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                    var grille = Champ<DataGridView>(liste, "dataGridView_Campagnes");
+                    Selectionner(grille, "IDCampagne", id);
+                    Assert.Equal(new[] { "La campagne a été supprimée." }, DossierTravail.Messages(() => DossierTravail.Appel(liste, "btSupprimer_Click")));
+                    Assert.Equal(new[] { "Rentrée" }, Lignes(grille, "Description"));
+                }
+
+                Assert.Null(Campagnes.getCampagneByIdCampagne(id));
+                Assert.Empty(JoursCampagnes.getJoursCampagnesByIdCampagne(id));
+                Assert.Empty(CampagnesDevices.getCampagnesDevicesByIdCampagne(id));
+                Assert.False(File.Exists(dossier.Objet("soldes.png")));
+                Assert.Single(CampagnesDevices.getCampagnesDevicesByIdCampagne(autre));
+                Assert.Equal(7, JoursCampagnes.getJoursCampagnesByIdCampagne(autre).Count);
+                Assert.True(File.Exists(dossier.Objet("rentrée.png")));
+            }
+        }
+
+        [Fact]
+        public void Reinitialiser_le_statut_d_un_mobile_puis_de_tous_les_mobiles_de_la_campagne()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                string id = Campagne(dossier, "Soldes", true);
+                string autre = Campagne(dossier, "Rentrée", true);
+                string phoneA = Statut(id, "001A7D112233", "Phone A", CampagnesDevices.returnEnvoye);
+                Statut(id, "001A7D445566", "Phone B", CampagnesDevices.returnRefuse);
+                Statut(autre, "001A7D112233", "Phone A", CampagnesDevices.returnEnvoye);
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    var liste = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                    Selectionner(Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
+                    var mobiles = Champ<DataGridView>(liste, "dataGridView_CampagnesDevices");
+                    Assert.Equal(new[] { "Adresse", "Date", "Nom", "Statut", "Tentatives" }, Entetes(mobiles));
+                    Assert.Equal(new[] { "Phone A:Envoyé", "Phone B:Refusé" }, mobiles.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Fk_nom"].Value + ":" + r.Cells["Status"].Value).OrderBy(t => t));
+
+                    Selectionner(mobiles, "IDCampagneDevice", phoneA);
+                    DossierTravail.Appel(liste, "btResetStatut_Click");
+                    Assert.Equal(new[] { "Phone B" }, Lignes(mobiles, "Fk_nom"));
+                    Assert.Equal("001A7D445566", Assert.Single(CampagnesDevices.getCampagnesDevicesByIdCampagne(id)).Fk_adresse);
+
+                    DossierTravail.Appel(liste, "btResetAll_Click");
+                    Assert.Empty(Lignes(mobiles, "Fk_nom"));
+                }
+
+                Assert.Empty(CampagnesDevices.getCampagnesDevicesByIdCampagne(id));
+                Assert.Single(CampagnesDevices.getCampagnesDevicesByIdCampagne(autre));
+            }
+        }
+
+        #endregion
+    }
+}
