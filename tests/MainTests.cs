@@ -41,5 +41,34 @@ namespace tests
                 Assert.True(DossierTravail.Champ<Control>(fenetre, "pbAddImage").Enabled);
             }
         }
+
+        [Fact]
+        public void Fichier_quitter_ferme_la_fenetre_et_arrete_la_radio()
+        {
+            using (var dossier = new DossierTravail("[setup]\nlanguage=french\nautomatic_start=1\n"))
+            {
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dossier.Chemin, "phones.txt"), "00:1A:7D:11:22:33;Phone A;5898764\n");
+                using (var fenetre = new main())
+                using (var minuteur = new Timer { Interval = 100 })
+                {
+                    var radio = DossierTravail.Champ<bluetooth_wcl>(fenetre, "bluetesweb");
+                    bool actifAvant = false;
+                    // Dans la boucle de messages du programme : une fois l'envoi démarré, Fichier > Quitter
+                    minuteur.Tick += (s, e) =>
+                    {
+                        if (!radio.wclProximitySender.Active) return;
+                        minuteur.Stop();
+                        actifAvant = true;
+                        DossierTravail.Appel(fenetre, "quitterToolStripMenuItem_Click");
+                    };
+                    minuteur.Start();
+                    Application.Run(fenetre);
+
+                    Assert.True(actifAvant);
+                    Assert.False(fenetre.Visible);
+                    Assert.False(radio.wclProximitySender.Active);
+                }
+            }
+        }
     }
 }

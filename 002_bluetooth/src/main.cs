@@ -493,8 +493,9 @@ namespace bluetooth
         /// <param name="e">Object envoyé en paramètre avec des informations supplémentaires</param>
         private void quitterToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Application.Exit closes the open forms and raises FormClosed, so the Bluetooth
-            // shutdown in main_FormClosed still runs.
+            // Closing this form first raises FormClosed, so the Bluetooth shutdown in
+            // main_FormClosed runs (under Mono, Application.Exit closes the forms without it).
+            this.Close();
             Application.Exit();
         }
 
