@@ -58,18 +58,6 @@ namespace tests
             return CampagnesDevices.getCampagnesDevicesByMacDeviceANDIdCampagne(idCampagne, adresse);
         }
 
-        private static T Page<T>(main fenetre, string element) where T : Control
-        {
-            DossierTravail.Appel(fenetre, element);
-            return (T)DossierTravail.Champ<Panel>(fenetre, "panel_contenu").Controls[0];
-        }
-
-        /// <summary>Clic sur un bouton de la page ; rend les textes des boîtes de message qu'il ouvre.</summary>
-        private static List<string> Clic(Control page, string gestionnaire)
-        {
-            return DossierTravail.Messages(() => DossierTravail.Appel(page, gestionnaire));
-        }
-
         private static string Etat(main fenetre)
         {
             return DossierTravail.Champ<ToolStripStatusLabel>(fenetre, "toolStripStatus_Activite").Text;
@@ -105,7 +93,7 @@ namespace tests
                 string id = Campagne(dossier, "Soldes", "soldes.png");
                 AvecMain((fenetre, radio) =>
                 {
-                    Assert.Empty(Clic(Page<bluetooth_admin>(fenetre, "pbBluetooth_Click"), "btStart_Click"));
+                    Assert.Empty(DossierTravail.Clic(DossierTravail.Ouvrir<bluetooth_admin>(fenetre, "pbBluetooth_Click"), "btStart_Click"));
                     DossierTravail.Attendre(() => Statut(id, AdresseB)?.NbTentatives == "2");
 
                     var a = Devices.getDeviceByAdresse(AdresseA);
@@ -133,8 +121,8 @@ namespace tests
                 string absente = Campagnes.insert("Absente", "image", true, "absente.png", "moduleImage", false, "");
                 AvecMain((fenetre, radio) =>
                 {
-                    var page = Page<bluetooth_admin>(fenetre, "pbBluetooth_Click");
-                    Assert.Empty(Clic(page, "btStart_Click"));
+                    var page = DossierTravail.Ouvrir<bluetooth_admin>(fenetre, "pbBluetooth_Click");
+                    Assert.Empty(DossierTravail.Clic(page, "btStart_Click"));
                     DossierTravail.Attendre(() => radio.strLogs.Contains("Fin de la recherche des mobiles"));
                     Assert.Contains("Fichier de la campagne introuvable (absente.png)", radio.strLogs);
                     Assert.Contains("Mobile ignoré (aucune campagne à recevoir) : 00:1A:7D:11:22:33", radio.strLogs);
@@ -161,7 +149,7 @@ namespace tests
                 Campagne(dossier, "Soldes", "soldes.png");
                 AvecMain((fenetre, radio) =>
                 {
-                    var page = Page<bluetooth_admin>(fenetre, "pbBluetooth_Click");
+                    var page = DossierTravail.Ouvrir<bluetooth_admin>(fenetre, "pbBluetooth_Click");
                     Assert.Equal(new[] { "Simulation" }, Lignes(page, "lbRadios"));
                     Assert.Equal(new IniFile("config.ini", true).GetValue("bluetooth", "piconet"), DossierTravail.Champ<Label>(page, "lblBornePiconet").Text);
                     Assert.True(DossierTravail.Champ<CheckBox>(page, "cbRadioConnectable").Checked);
@@ -174,7 +162,7 @@ namespace tests
                     Assert.True(demarrer.Enabled && !arreter.Enabled);
                     Assert.Equal("Proximité inactive", Etat(fenetre));
 
-                    Assert.Empty(Clic(page, "btStart_Click"));
+                    Assert.Empty(DossierTravail.Clic(page, "btStart_Click"));
                     DossierTravail.Attendre(() => Lignes(page, "lbDevices").Count == 2);
                     Assert.Equal("Proximité active", Etat(fenetre));
                     Assert.True(!demarrer.Enabled && arreter.Enabled);
@@ -231,11 +219,11 @@ namespace tests
                     var reponses = new List<string>();
                     // abonné après bluetooth_wcl : voit la réponse qu'il a donnée
                     radio.wclAuthenticator.OnPINRequest += (s, e) => reponses.Add(e.PIN);
-                    var page = Page<bluetooth_admin>(fenetre, "pbBluetooth_Click");
+                    var page = DossierTravail.Ouvrir<bluetooth_admin>(fenetre, "pbBluetooth_Click");
                     Assert.Equal("PIN = 4321", DossierTravail.Champ<Label>(page, "lblPIN").Text);
                     Assert.True(DossierTravail.Champ<CheckBox>(page, "cbSecure").Checked);
 
-                    Assert.Empty(Clic(page, "btStart_Click"));
+                    Assert.Empty(DossierTravail.Clic(page, "btStart_Click"));
                     DossierTravail.Attendre(() => reponses.Count > 0);
                     Assert.Equal(new[] { "4321" }, reponses);
                 });
@@ -255,8 +243,8 @@ namespace tests
                 Campagne(dossier, "Soldes", "soldes.png");
                 AvecMain((fenetre, radio) =>
                 {
-                    Assert.Empty(Clic(Page<bluetooth_admin>(fenetre, "pbBluetooth_Click"), "btStart_Click"));
-                    var page = Page<bluetooth_logs>(fenetre, "pbLogs_Click");
+                    Assert.Empty(DossierTravail.Clic(DossierTravail.Ouvrir<bluetooth_admin>(fenetre, "pbBluetooth_Click"), "btStart_Click"));
+                    var page = DossierTravail.Ouvrir<bluetooth_logs>(fenetre, "pbLogs_Click");
                     int avant = Lignes(page, "lbLogs").Count;
                     DossierTravail.Attendre(() => Lignes(page, "lbLogs").Count > avant + 5);
                     var lignes = Lignes(page, "lbLogs");
@@ -286,23 +274,23 @@ namespace tests
                 Devices.insert(AdresseB, "Phone B", "codPhone", false);
                 AvecMain((fenetre, radio) =>
                 {
-                    var page = Page<list_mobile>(fenetre, "pbMobile_Click");
+                    var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
                     Assert.Equal(new object[] { "Phone B", "Phone A" }, Colonne(page, "dataGridView_Devices", "Nom"));
                     Choisir(page, "dataGridView_Devices", "Nom", "Phone A");
-                    Assert.Equal(new[] { "Le mobile a été mis en liste noire." }, Clic(page, "btBlacklist_Click"));
+                    Assert.Equal(new[] { "Le mobile a été mis en liste noire." }, DossierTravail.Clic(page, "btBlacklist_Click"));
                     Assert.Equal(new object[] { "Phone B" }, Colonne(page, "dataGridView_Devices", "Nom"));
                     Assert.True(Devices.getDeviceByAdresse(AdresseA).Blackliste);
 
-                    var noire = Page<list_mobile>(fenetre, "pbMobileBlackliste_Click");
+                    var noire = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobileBlackliste_Click");
                     Assert.Equal(new object[] { "Phone A" }, Colonne(noire, "dataGridView_Devices", "Nom"));
                     Choisir(noire, "dataGridView_Devices", "Nom", "Phone A");
                     Assert.False(DossierTravail.Champ<Button>(noire, "btBlacklist").Enabled);
                     Assert.True(DossierTravail.Champ<Button>(noire, "btDelBlacklist").Enabled);
-                    Assert.Equal(new[] { "Le mobile a été retiré de la liste noire." }, Clic(noire, "btDelBlacklist_Click"));
+                    Assert.Equal(new[] { "Le mobile a été retiré de la liste noire." }, DossierTravail.Clic(noire, "btDelBlacklist_Click"));
                     Assert.Empty(Colonne(noire, "dataGridView_Devices", "Nom"));
                     Assert.False(Devices.getDeviceByAdresse(AdresseA).Blackliste);
 
-                    page = Page<list_mobile>(fenetre, "pbMobile_Click");
+                    page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
                     Assert.Equal(new object[] { "Phone B", "Phone A" }, Colonne(page, "dataGridView_Devices", "Nom"));
                 });
             }
@@ -318,7 +306,7 @@ namespace tests
                 string marqueB = Brands.GetBrandByMacAdresse("0050F2").Brand;
                 AvecMain((fenetre, radio) =>
                 {
-                    var page = Page<list_mobile>(fenetre, "pbMobile_Click");
+                    var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
                     var constructeur = DossierTravail.Champ<ComboBox>(page, "cbConstructeur");
                     Assert.Equal(new[] { "---", Brands.GetBrandByMacAdresse("001A7D").Brand, marqueB }.OrderBy(m => m),
                                  constructeur.Items.Cast<objCombobox>().Select(o => o.Description).OrderBy(m => m));
@@ -348,15 +336,15 @@ namespace tests
                 string idA = Devices.getDeviceByAdresse(AdresseA).IDDevice;
                 AvecMain((fenetre, radio) =>
                 {
-                    var page = Page<list_mobile>(fenetre, "pbMobile_Click");
+                    var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
                     Choisir(page, "dataGridView_Devices", "Nom", "Phone A");
-                    Assert.Empty(Clic(page, "btSupprimer_Click"));
+                    Assert.Empty(DossierTravail.Clic(page, "btSupprimer_Click"));
                     Assert.Equal(new object[] { "Phone B" }, Colonne(page, "dataGridView_Devices", "Nom"));
                     Assert.Null(Devices.getDeviceByAdresse(AdresseA));
                     Assert.Empty(CampagnesDevices.getCampagnesDevicesByIdDevice(idA));
                     Assert.NotNull(Statut(id, AdresseB));
 
-                    Assert.Empty(Clic(page, "btAllSupprimer_Click"));
+                    Assert.Empty(DossierTravail.Clic(page, "btAllSupprimer_Click"));
                     Assert.Empty(Colonne(page, "dataGridView_Devices", "Nom"));
                     Assert.Empty(Devices.getAllDevices());
                     Assert.Null(Statut(id, AdresseB));
@@ -384,7 +372,7 @@ namespace tests
                 CampagnesDevices.update(tentative);
                 AvecMain((fenetre, radio) =>
                 {
-                    var page = Page<list_mobile>(fenetre, "pbMobile_Click");
+                    var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
                     Choisir(page, "dataGridView_Devices", "Nom", "Phone A");
                     Assert.Equal(new object[] { "Envoyé", "Tentative" }, Colonne(page, "dataGridView_CampagnesDevices", "Status").OrderBy(s => s));
                     Assert.Contains("3", Colonne(page, "dataGridView_CampagnesDevices", "NbTentatives"));

@@ -14,31 +14,14 @@ namespace tests
     {
         #region Outils
 
-        /// <summary>Clique l'élément de navigation de main et rend la page qu'il met dans panel_contenu.</summary>
-        private static T Ouvrir<T>(main fenetre, string element) where T : Control
-        {
-            DossierTravail.Appel(fenetre, element);
-            return (T)DossierTravail.Champ<Panel>(fenetre, "panel_contenu").Controls[0];
-        }
-
-        private static List<string> Enregistrer(gest_actions page)
-        {
-            return DossierTravail.Messages(() => DossierTravail.Appel(page, "btEnregistrer_Click"));
-        }
-
-        private static T Champ<T>(object page, string nom)
-        {
-            return DossierTravail.Champ<T>(page, nom);
-        }
-
         /// <summary>Remplit les généralités et coche le lundi de 08:30 à 18:00.</summary>
         private static void Generalites(gest_actions page, string description)
         {
-            Champ<TextBox>(page, "txtDescription").Text = description;
-            uc_jour lundi = Champ<uc_jour>(page, "uc_jour_lundi");
-            Champ<CheckBox>(lundi, "cbJour").Checked = true;
-            Champ<TextBox>(lundi, "txtDe").Text = "08:30";
-            Champ<TextBox>(lundi, "txtA").Text = "18:00";
+            DossierTravail.Champ<TextBox>(page, "txtDescription").Text = description;
+            uc_jour lundi = DossierTravail.Champ<uc_jour>(page, "uc_jour_lundi");
+            DossierTravail.Champ<CheckBox>(lundi, "cbJour").Checked = true;
+            DossierTravail.Champ<TextBox>(lundi, "txtDe").Text = "08:30";
+            DossierTravail.Champ<TextBox>(lundi, "txtA").Text = "18:00";
         }
 
         /// <summary>Image PNG unie, faite pour le test, hors de data/objets.</summary>
@@ -73,8 +56,8 @@ namespace tests
         /// <summary>Ouvre la liste des campagnes actives, sélectionne la campagne et clique « Modifier ».</summary>
         private static gest_actions Modifier(main fenetre, string id)
         {
-            var liste = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
-            Selectionner(Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
+            var liste = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+            Selectionner(DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
             DossierTravail.Appel(liste, "btModifier_Click");
             return Assert.IsType<gest_actions>(DossierTravail.Champ<Panel>(fenetre, "panel_contenu").Controls[0]);
         }
@@ -130,17 +113,17 @@ namespace tests
                 using (var fenetre = new main())
                 {
                     fenetre.Show();
-                    var page = Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
+                    var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
                     Generalites(page, "Affiche d'été");
-                    Champ<RadioButton>(page, "rbActifNon").Checked = true;
-                    Champ<ComboBox>(page, "cbCampagnePere").SelectedValue = pere;
-                    Champ<CheckBox>(page, "cbDoitRecevoirPere").Checked = true;
-                    var image = Champ<uc_image>(page, "contr_image");
-                    Champ<OpenFileDialog>(image, "openFileDialog1").FileName = source;
-                    Champ<TextBox>(image, "txtImage").Text = source;
-                    Champ<ComboBox>(image, "cbRedim").SelectedIndex = 2;
+                    DossierTravail.Champ<RadioButton>(page, "rbActifNon").Checked = true;
+                    DossierTravail.Champ<ComboBox>(page, "cbCampagnePere").SelectedValue = pere;
+                    DossierTravail.Champ<CheckBox>(page, "cbDoitRecevoirPere").Checked = true;
+                    var image = DossierTravail.Champ<uc_image>(page, "contr_image");
+                    DossierTravail.Champ<OpenFileDialog>(image, "openFileDialog1").FileName = source;
+                    DossierTravail.Champ<TextBox>(image, "txtImage").Text = source;
+                    DossierTravail.Champ<ComboBox>(image, "cbRedim").SelectedIndex = 2;
 
-                    Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                    Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 }
 
                 var campagne = Campagnes.getAllCampagnesByFiltre(null, null, null, null).Single(c => c.Description == "Affiche d'été");
@@ -174,12 +157,12 @@ namespace tests
                     fenetre.Show();
                     foreach (string description in new[] { "Tarifs", "Tarifs bis" })
                     {
-                        var page = Ouvrir<gest_actions>(fenetre, "pbAddFichier_Click");
+                        var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddFichier_Click");
                         Generalites(page, description);
-                        var fichier = Champ<uc_fichiers>(page, "contr_fichier");
-                        Champ<OpenFileDialog>(fichier, "openFileDialog1").FileName = source;
-                        Champ<TextBox>(fichier, "txtFichier").Text = source;
-                        Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                        var fichier = DossierTravail.Champ<uc_fichiers>(page, "contr_fichier");
+                        DossierTravail.Champ<OpenFileDialog>(fichier, "openFileDialog1").FileName = source;
+                        DossierTravail.Champ<TextBox>(fichier, "txtFichier").Text = source;
+                        Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                     }
                 }
 
@@ -201,20 +184,20 @@ namespace tests
             using (var fenetre = new main())
             {
                 fenetre.Show();
-                var page = Ouvrir<gest_actions>(fenetre, "pbAddGenImage_Click");
+                var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddGenImage_Click");
                 Generalites(page, "Bon de réduction");
-                var coupon = Champ<uc_coupons>(page, "contr_coupons");
-                Champ<TextBox>(coupon, "txtContenu").Text = "-20 %";
-                Champ<ComboBox>(coupon, "cbColFond").SelectedItem = "Navy";
-                Champ<ComboBox>(coupon, "cbColTexte").SelectedItem = "White";
-                Champ<ComboBox>(coupon, "cbTaille").SelectedIndex = 9;
-                Champ<ComboBox>(coupon, "cbRedim").SelectedIndex = 1;
-                Champ<RadioButton>(coupon, "rbHG").Checked = true;
-                Champ<TextBox>(coupon, "txtNomFichier").Text = "bon";
+                var coupon = DossierTravail.Champ<uc_coupons>(page, "contr_coupons");
+                DossierTravail.Champ<TextBox>(coupon, "txtContenu").Text = "-20 %";
+                DossierTravail.Champ<ComboBox>(coupon, "cbColFond").SelectedItem = "Navy";
+                DossierTravail.Champ<ComboBox>(coupon, "cbColTexte").SelectedItem = "White";
+                DossierTravail.Champ<ComboBox>(coupon, "cbTaille").SelectedIndex = 9;
+                DossierTravail.Champ<ComboBox>(coupon, "cbRedim").SelectedIndex = 1;
+                DossierTravail.Champ<RadioButton>(coupon, "rbHG").Checked = true;
+                DossierTravail.Champ<TextBox>(coupon, "txtNomFichier").Text = "bon";
 
-                Assert.Empty(DossierTravail.Messages(() => DossierTravail.Appel(coupon, "btGenerer_Click")));
-                Assert.Equal(new Size(150, 200), Champ<PictureBox>(coupon, "pictureBox_resultat").Image.Size);
-                Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                Assert.Empty(DossierTravail.Clic(coupon, "btGenerer_Click"));
+                Assert.Equal(new Size(150, 200), DossierTravail.Champ<PictureBox>(coupon, "pictureBox_resultat").Image.Size);
+                Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
 
                 var campagne = Campagnes.getAllCampagnesByFiltre(null, null, null, null).Single();
                 Assert.Equal("bon.png", campagne.Objet);
@@ -231,8 +214,8 @@ namespace tests
 
                 // Rouvert par « Modifier », le coupon montre son image et se réenregistre tel quel
                 page = Modifier(fenetre, campagne.IDCampagne);
-                Assert.Equal(new Size(150, 200), Champ<PictureBox>(Champ<uc_coupons>(page, "contr_coupons"), "pictureBox_resultat").Image.Size);
-                Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                Assert.Equal(new Size(150, 200), DossierTravail.Champ<PictureBox>(DossierTravail.Champ<uc_coupons>(page, "contr_coupons"), "pictureBox_resultat").Image.Size);
+                Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 Assert.Equal("bon.png", Campagnes.getCampagneByIdCampagne(campagne.IDCampagne).Objet);
             }
         }
@@ -244,23 +227,23 @@ namespace tests
             using (var fenetre = new main())
             {
                 fenetre.Show();
-                var page = Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
+                var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
                 Generalites(page, "Lien promo");
-                var qr = Champ<uc_codebarre>(page, "contr_codebarre");
-                Champ<TextBox>(qr, "txtEncodeData").Text = "https://exemple.fr/promo?code=ETE24";
-                Champ<TextBox>(qr, "txtContenu").Text = "Scannez-moi";
-                Champ<ComboBox>(qr, "cbColFond").SelectedItem = "White";
-                Champ<ComboBox>(qr, "cbColTexte").SelectedItem = "Black";
-                Champ<ComboBox>(qr, "cbRedim").SelectedIndex = 1;
-                Champ<TextBox>(qr, "txtNomFichier").Text = "promo";
+                var qr = DossierTravail.Champ<uc_codebarre>(page, "contr_codebarre");
+                DossierTravail.Champ<TextBox>(qr, "txtEncodeData").Text = "https://exemple.fr/promo?code=ETE24";
+                DossierTravail.Champ<TextBox>(qr, "txtContenu").Text = "Scannez-moi";
+                DossierTravail.Champ<ComboBox>(qr, "cbColFond").SelectedItem = "White";
+                DossierTravail.Champ<ComboBox>(qr, "cbColTexte").SelectedItem = "Black";
+                DossierTravail.Champ<ComboBox>(qr, "cbRedim").SelectedIndex = 1;
+                DossierTravail.Champ<TextBox>(qr, "txtNomFichier").Text = "promo";
 
-                Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
 
                 var campagne = Campagnes.getAllCampagnesByFiltre(null, null, null, null).Single();
                 Assert.Equal("promo.png", campagne.Objet);
                 Assert.Equal("moduleQRCode", campagne.Module);
                 page = Modifier(fenetre, campagne.IDCampagne);
-                Assert.Equal(new Size(150, 200), Champ<PictureBox>(Champ<uc_codebarre>(page, "contr_codebarre"), "pictureBox_resultat").Image.Size);
+                Assert.Equal(new Size(150, 200), DossierTravail.Champ<PictureBox>(DossierTravail.Champ<uc_codebarre>(page, "contr_codebarre"), "pictureBox_resultat").Image.Size);
                 using (var png = new Bitmap(new MemoryStream(File.ReadAllBytes(dossier.Objet("promo.png")))))
                 {
                     Assert.Equal(new Size(150, 200), png.Size);
@@ -278,40 +261,40 @@ namespace tests
             using (var fenetre = new main())
             {
                 fenetre.Show();
-                var image = Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
-                Champ<CheckBox>(image, "cbDoitRecevoirPere").Checked = true;
-                string message = Assert.Single(Enregistrer(image));
+                var image = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
+                DossierTravail.Champ<CheckBox>(image, "cbDoitRecevoirPere").Checked = true;
+                string message = Assert.Single(DossierTravail.Clic(image, "btEnregistrer_Click"));
                 Assert.StartsWith("Le formulaire contient des erreurs :", message);
                 Assert.Contains("- La description est obligatoire.", message);
                 Assert.Contains("- Choisissez la campagne père à recevoir.", message);
                 Assert.Contains("- Choisissez une image et sa taille.", message);
 
-                var fichier = Ouvrir<gest_actions>(fenetre, "pbAddFichier_Click");
-                Champ<TextBox>(fichier, "txtDescription").Text = "Tarifs";
-                message = Assert.Single(Enregistrer(fichier));
+                var fichier = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddFichier_Click");
+                DossierTravail.Champ<TextBox>(fichier, "txtDescription").Text = "Tarifs";
+                message = Assert.Single(DossierTravail.Clic(fichier, "btEnregistrer_Click"));
                 Assert.Contains("- Choisissez un fichier.", message);
                 Assert.DoesNotContain("description", message);
 
                 // Coupon : couleurs et nom manquants, à l'aperçu comme à l'enregistrement ; un nom déjà pris est refusé
-                var coupon = Ouvrir<gest_actions>(fenetre, "pbAddGenImage_Click");
-                Champ<TextBox>(coupon, "txtDescription").Text = "Bon";
-                var generateur = Champ<uc_coupons>(coupon, "contr_coupons");
-                message = Assert.Single(DossierTravail.Messages(() => DossierTravail.Appel(generateur, "btGenerer_Click")));
-                Assert.Null(Champ<PictureBox>(generateur, "pictureBox_resultat").Image);
-                foreach (string texte in new[] { message, Assert.Single(Enregistrer(coupon)) })
+                var coupon = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddGenImage_Click");
+                DossierTravail.Champ<TextBox>(coupon, "txtDescription").Text = "Bon";
+                var generateur = DossierTravail.Champ<uc_coupons>(coupon, "contr_coupons");
+                message = Assert.Single(DossierTravail.Clic(generateur, "btGenerer_Click"));
+                Assert.Null(DossierTravail.Champ<PictureBox>(generateur, "pictureBox_resultat").Image);
+                foreach (string texte in new[] { message, Assert.Single(DossierTravail.Clic(coupon, "btEnregistrer_Click")) })
                 {
                     Assert.Contains("- Choisissez la couleur de fond.", texte);
                     Assert.Contains("- Choisissez la couleur du texte.", texte);
                     Assert.Contains("- Le nom du fichier est obligatoire.", texte);
                 }
                 File.WriteAllText(dossier.Objet("bon.png"), "");
-                Champ<ComboBox>(generateur, "cbColFond").SelectedItem = "Navy";
-                Champ<ComboBox>(generateur, "cbColTexte").SelectedItem = "White";
-                Champ<TextBox>(generateur, "txtNomFichier").Text = "bon";
-                Assert.EndsWith("- Un fichier porte déjà ce nom.\n", Assert.Single(Enregistrer(coupon)));
+                DossierTravail.Champ<ComboBox>(generateur, "cbColFond").SelectedItem = "Navy";
+                DossierTravail.Champ<ComboBox>(generateur, "cbColTexte").SelectedItem = "White";
+                DossierTravail.Champ<TextBox>(generateur, "txtNomFichier").Text = "bon";
+                Assert.EndsWith("- Un fichier porte déjà ce nom.\n", Assert.Single(DossierTravail.Clic(coupon, "btEnregistrer_Click")));
 
-                var qr = Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
-                message = Assert.Single(Enregistrer(qr));
+                var qr = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
+                message = Assert.Single(DossierTravail.Clic(qr, "btEnregistrer_Click"));
                 Assert.Contains("- La description est obligatoire.", message);
                 Assert.Contains("- Choisissez la couleur du code.", message);
                 Assert.Contains("- Le texte à encoder est obligatoire.", message);
@@ -331,13 +314,13 @@ namespace tests
                 using (var fenetre = new main())
                 {
                     fenetre.Show();
-                    var page = Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
+                    var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddImage_Click");
                     Generalites(page, "Noël");
-                    Champ<CheckBox>(page, "cbDesactiver").Checked = true;
-                    var image = Champ<uc_image>(page, "contr_image");
-                    Champ<OpenFileDialog>(image, "openFileDialog1").FileName = source;
-                    Champ<TextBox>(image, "txtImage").Text = source;
-                    Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                    DossierTravail.Champ<CheckBox>(page, "cbDesactiver").Checked = true;
+                    var image = DossierTravail.Champ<uc_image>(page, "contr_image");
+                    DossierTravail.Champ<OpenFileDialog>(image, "openFileDialog1").FileName = source;
+                    DossierTravail.Champ<TextBox>(image, "txtImage").Text = source;
+                    Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 }
 
                 Assert.Equal("Noël", Assert.Single(Campagnes.GetCampagnesActives()).Description);
@@ -365,25 +348,25 @@ namespace tests
                     fenetre.Show();
                     var page = Modifier(fenetre, id);
 
-                    Assert.Equal("Soldes", Champ<TextBox>(page, "txtDescription").Text);
-                    Assert.True(Champ<RadioButton>(page, "rbActifOui").Checked);
-                    Assert.Equal(pere, Champ<ComboBox>(page, "cbCampagnePere").SelectedValue);
-                    Assert.True(Champ<CheckBox>(page, "cbDoitRecevoirPere").Checked);
-                    uc_jour lundi = Champ<uc_jour>(page, "uc_jour_lundi");
+                    Assert.Equal("Soldes", DossierTravail.Champ<TextBox>(page, "txtDescription").Text);
+                    Assert.True(DossierTravail.Champ<RadioButton>(page, "rbActifOui").Checked);
+                    Assert.Equal(pere, DossierTravail.Champ<ComboBox>(page, "cbCampagnePere").SelectedValue);
+                    Assert.True(DossierTravail.Champ<CheckBox>(page, "cbDoitRecevoirPere").Checked);
+                    uc_jour lundi = DossierTravail.Champ<uc_jour>(page, "uc_jour_lundi");
                     Assert.True(lundi.estActif());
-                    Assert.Equal("08:30", Champ<TextBox>(lundi, "txtDe").Text);
-                    Assert.Equal("18:00", Champ<TextBox>(lundi, "txtA").Text);
-                    uc_jour mardi = Champ<uc_jour>(page, "uc_jour_mardi");
+                    Assert.Equal("08:30", DossierTravail.Champ<TextBox>(lundi, "txtDe").Text);
+                    Assert.Equal("18:00", DossierTravail.Champ<TextBox>(lundi, "txtA").Text);
+                    uc_jour mardi = DossierTravail.Champ<uc_jour>(page, "uc_jour_mardi");
                     Assert.False(mardi.estActif());
-                    Assert.Equal("23:59", Champ<TextBox>(mardi, "txtA").Text);
-                    var image = Champ<uc_image>(page, "contr_image");
-                    Assert.Equal("soldes.png", Champ<Label>(image, "lblAncienFichier").Text);
-                    Assert.Equal(new Size(120, 160), Champ<PictureBox>(image, "pictureBox_actuelle").Image.Size);
+                    Assert.Equal("23:59", DossierTravail.Champ<TextBox>(mardi, "txtA").Text);
+                    var image = DossierTravail.Champ<uc_image>(page, "contr_image");
+                    Assert.Equal("soldes.png", DossierTravail.Champ<Label>(image, "lblAncienFichier").Text);
+                    Assert.Equal(new Size(120, 160), DossierTravail.Champ<PictureBox>(image, "pictureBox_actuelle").Image.Size);
 
-                    Champ<TextBox>(page, "txtDescription").Text = "Soldes d'hiver";
-                    Champ<TextBox>(Champ<uc_jour>(page, "uc_jour_samedi"), "txtDe").Text = "10:05";
-                    Champ<CheckBox>(Champ<uc_jour>(page, "uc_jour_samedi"), "cbJour").Checked = true;
-                    Assert.Equal(new[] { "La campagne a été enregistrée." }, Enregistrer(page));
+                    DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Soldes d'hiver";
+                    DossierTravail.Champ<TextBox>(DossierTravail.Champ<uc_jour>(page, "uc_jour_samedi"), "txtDe").Text = "10:05";
+                    DossierTravail.Champ<CheckBox>(DossierTravail.Champ<uc_jour>(page, "uc_jour_samedi"), "cbJour").Checked = true;
+                    Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 }
 
                 var campagne = Campagnes.getCampagneByIdCampagne(id);
@@ -408,32 +391,32 @@ namespace tests
                 using (var fenetre = new main())
                 {
                     fenetre.Show();
-                    var actives = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
-                    var grille = Champ<DataGridView>(actives, "dataGridView_Campagnes");
+                    var actives = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                    var grille = DossierTravail.Champ<DataGridView>(actives, "dataGridView_Campagnes");
                     Assert.Equal(new[] { "Actif", "Date d'ajout", "Description", "Objet", "Type" }, Entetes(grille));
                     Assert.Equal(new[] { "Soldes", "Tarifs" }, Lignes(grille, "Description").OrderBy(d => d));
-                    Champ<ComboBox>(actives, "cbType").SelectedValue = "text";
+                    DossierTravail.Champ<ComboBox>(actives, "cbType").SelectedValue = "text";
                     DossierTravail.Appel(actives, "btFiltrer_Click");
                     Assert.Equal(new[] { "Tarifs" }, Lignes(grille, "Description"));
-                    Champ<ComboBox>(actives, "cbType").SelectedValue = "image";
+                    DossierTravail.Champ<ComboBox>(actives, "cbType").SelectedValue = "image";
                     DossierTravail.Appel(actives, "btFiltrer_Click");
 
                     Selectionner(grille, "IDCampagne", id);
-                    Assert.True(Champ<Button>(actives, "btDesactiver").Enabled);
-                    Assert.False(Champ<Button>(actives, "btActiver").Enabled);
-                    Assert.Equal(new[] { "La campagne a été désactivée." }, DossierTravail.Messages(() => DossierTravail.Appel(actives, "btDesactiver_Click")));
+                    Assert.True(DossierTravail.Champ<Button>(actives, "btDesactiver").Enabled);
+                    Assert.False(DossierTravail.Champ<Button>(actives, "btActiver").Enabled);
+                    Assert.Equal(new[] { "La campagne a été désactivée." }, DossierTravail.Clic(actives, "btDesactiver_Click"));
                     Assert.Empty(Lignes(grille, "Description"));
 
-                    var inactives = Ouvrir<list_actions>(fenetre, "pbCampInactives_Click");
-                    grille = Champ<DataGridView>(inactives, "dataGridView_Campagnes");
+                    var inactives = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampInactives_Click");
+                    grille = DossierTravail.Champ<DataGridView>(inactives, "dataGridView_Campagnes");
                     Assert.Equal(new[] { "Archives", "Soldes" }, Lignes(grille, "Description").OrderBy(d => d));
                     Selectionner(grille, "IDCampagne", id);
-                    Assert.True(Champ<Button>(inactives, "btActiver").Enabled);
-                    Assert.False(Champ<Button>(inactives, "btDesactiver").Enabled);
-                    Assert.Equal(new[] { "La campagne a été activée." }, DossierTravail.Messages(() => DossierTravail.Appel(inactives, "btActiver_Click")));
+                    Assert.True(DossierTravail.Champ<Button>(inactives, "btActiver").Enabled);
+                    Assert.False(DossierTravail.Champ<Button>(inactives, "btDesactiver").Enabled);
+                    Assert.Equal(new[] { "La campagne a été activée." }, DossierTravail.Clic(inactives, "btActiver_Click"));
                     Assert.Equal(new[] { "Archives" }, Lignes(grille, "Description"));
 
-                    grille = Champ<DataGridView>(Ouvrir<list_actions>(fenetre, "pbCampActives_Click"), "dataGridView_Campagnes");
+                    grille = DossierTravail.Champ<DataGridView>(DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click"), "dataGridView_Campagnes");
                     Assert.Equal(new[] { "Soldes", "Tarifs" }, Lignes(grille, "Description").OrderBy(d => d));
                 }
                 Assert.True(Campagnes.getCampagneByIdCampagne(id).Actif);
@@ -453,10 +436,10 @@ namespace tests
                 using (var fenetre = new main())
                 {
                     fenetre.Show();
-                    var liste = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
-                    var grille = Champ<DataGridView>(liste, "dataGridView_Campagnes");
+                    var liste = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                    var grille = DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes");
                     Selectionner(grille, "IDCampagne", id);
-                    Assert.Equal(new[] { "La campagne a été supprimée." }, DossierTravail.Messages(() => DossierTravail.Appel(liste, "btSupprimer_Click")));
+                    Assert.Equal(new[] { "La campagne a été supprimée." }, DossierTravail.Clic(liste, "btSupprimer_Click"));
                     Assert.Equal(new[] { "Rentrée" }, Lignes(grille, "Description"));
                 }
 
@@ -483,9 +466,9 @@ namespace tests
                 using (var fenetre = new main())
                 {
                     fenetre.Show();
-                    var liste = Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
-                    Selectionner(Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
-                    var mobiles = Champ<DataGridView>(liste, "dataGridView_CampagnesDevices");
+                    var liste = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                    Selectionner(DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
+                    var mobiles = DossierTravail.Champ<DataGridView>(liste, "dataGridView_CampagnesDevices");
                     Assert.Equal(new[] { "Adresse", "Date", "Nom", "Statut", "Tentatives" }, Entetes(mobiles));
                     Assert.Equal(new[] { "Phone A:Envoyé", "Phone B:Refusé" }, mobiles.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Fk_nom"].Value + ":" + r.Cells["Status"].Value).OrderBy(t => t));
 

@@ -78,6 +78,25 @@ namespace tests
             throw new MissingMethodException(page.GetType().Name, nom);
         }
 
+        /// <summary>La page que main montre dans panel_contenu : une seule, du type attendu.</summary>
+        public static T Page<T>(bluetooth.main fenetre) where T : Control
+        {
+            return Xunit.Assert.IsType<T>(Xunit.Assert.Single(Champ<Panel>(fenetre, "panel_contenu").Controls.Cast<Control>()));
+        }
+
+        /// <summary>Clique un élément de navigation de main et rend la page qu'il met dans panel_contenu.</summary>
+        public static T Ouvrir<T>(bluetooth.main fenetre, string element) where T : Control
+        {
+            Appel(fenetre, element);
+            return Page<T>(fenetre);
+        }
+
+        /// <summary>Clique un bouton d'une page ; rend les textes des boîtes de message qu'il ouvre.</summary>
+        public static List<string> Clic(object page, string gestionnaire)
+        {
+            return Messages(() => Appel(page, gestionnaire));
+        }
+
         /// <summary>
         /// Lance l'action ; chaque boîte de message qu'elle ouvre (printMsg) est fermée aussitôt et son
         /// texte est rendu, dans l'ordre.

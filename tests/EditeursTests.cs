@@ -27,18 +27,17 @@ namespace tests
             using (var dossier = new DossierTravail())
             using (var fenetre = new main())
             {
-                DossierTravail.Appel(fenetre, element);
-                var page = Page(fenetre);
+                var page = DossierTravail.Ouvrir<gest_actions>(fenetre, element);
                 Choisir(Editeur<uc_fichiers>(page, editeur), Source(dossier, fichier));
                 DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Promo " + type;
-                Assert.Equal(new[] { Enregistree }, Enregistrer(page));
+                Assert.Equal(new[] { Enregistree }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 Assert.True(File.Exists(dossier.Objet(fichier)));
 
                 page = Rouvrir(fenetre, "Promo " + type, type, fichier);
                 var rouvert = Editeur<uc_fichiers>(page, editeur);
                 Assert.Equal(fichier, DossierTravail.Champ<Label>(rouvert, "lblAncienFichier").Text);
                 Choisir(rouvert, Source(dossier, nouveau));
-                Assert.Equal(new[] { Enregistree }, Enregistrer(page));
+                Assert.Equal(new[] { Enregistree }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 Assert.Equal(nouveau, Active("Promo " + type).Objet);
                 Assert.True(File.Exists(dossier.Objet(nouveau)));
             }
@@ -52,10 +51,9 @@ namespace tests
             {
                 foreach (var (element, message) in new[] { ("pbpAddMusic_Click", "Choisissez un fichier audio."), ("pbAddVideo_Click", "Choisissez un fichier vidéo.") })
                 {
-                    DossierTravail.Appel(fenetre, element);
-                    var page = Page(fenetre);
+                        var page = DossierTravail.Ouvrir<gest_actions>(fenetre, element);
                     DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Sans fichier";
-                    Assert.Contains("- " + message, Assert.Single(Enregistrer(page)));
+                    Assert.Contains("- " + message, Assert.Single(DossierTravail.Clic(page, "btEnregistrer_Click")));
                 }
                 Assert.Empty(Campagnes.getAllCampagnesByFiltre(null, null, null, null));
             }
@@ -67,12 +65,11 @@ namespace tests
             using (var dossier = new DossierTravail())
             using (var fenetre = new main())
             {
-                DossierTravail.Appel(fenetre, "pbAddVCal_Click");
-                var page = Page(fenetre);
+                var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddVCal_Click");
                 var vcal = Editeur<uc_vcal>(page, typeof(uc_vcal));
                 Calendrier(vcal, "Soirée dégustation", "Cave du Château", "Vins du pays", new DateTime(2030, 6, 12, 18, 30, 0), new DateTime(2030, 6, 12, 21, 0, 0));
                 DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Dégustation";
-                Assert.Equal(new[] { Enregistree }, Enregistrer(page));
+                Assert.Equal(new[] { Enregistree }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 string fichier = Active("Dégustation").Objet;
                 string texte = File.ReadAllText(dossier.Objet(fichier));
                 Assert.Contains("SUMMARY:Soirée dégustation", texte);
@@ -91,7 +88,7 @@ namespace tests
                 // Les fichiers vCal sont nommés à la seconde : le nouveau doit porter un autre nom.
                 Thread.Sleep(1100);
                 DossierTravail.Champ<TextBox>(vcal, "txtObjet").Text = "Soirée fromages";
-                Assert.Equal(new[] { Enregistree }, Enregistrer(page));
+                Assert.Equal(new[] { Enregistree }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 string nouveau = Active("Dégustation").Objet;
                 Assert.NotEqual(fichier, nouveau);
                 Assert.False(File.Exists(dossier.Objet(fichier)));
@@ -105,15 +102,14 @@ namespace tests
             using (new DossierTravail())
             using (var fenetre = new main())
             {
-                DossierTravail.Appel(fenetre, "pbAddVCal_Click");
-                var page = Page(fenetre);
+                var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddVCal_Click");
                 var vcal = Editeur<uc_vcal>(page, typeof(uc_vcal));
                 DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Dégustation";
                 Calendrier(vcal, "", "Cave", "", new DateTime(2030, 6, 12, 18, 30, 0), new DateTime(2030, 6, 12, 21, 0, 0));
-                Assert.Contains("- L'objet est obligatoire.", Assert.Single(Enregistrer(page)));
+                Assert.Contains("- L'objet est obligatoire.", Assert.Single(DossierTravail.Clic(page, "btEnregistrer_Click")));
 
                 Calendrier(vcal, "Soirée", "Cave", "", new DateTime(2030, 6, 12, 18, 30, 0), new DateTime(2030, 6, 11, 21, 0, 0));
-                string message = Assert.Single(Enregistrer(page));
+                string message = Assert.Single(DossierTravail.Clic(page, "btEnregistrer_Click"));
                 Assert.Contains("- La fin doit être après le début.", message);
                 Assert.DoesNotContain("L'objet", message);
                 Assert.Empty(Campagnes.getAllCampagnesByFiltre(null, null, null, null));
@@ -126,8 +122,7 @@ namespace tests
             using (var dossier = new DossierTravail())
             using (var fenetre = new main())
             {
-                DossierTravail.Appel(fenetre, "pbAddVCard_Click");
-                var page = Page(fenetre);
+                var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddVCard_Click");
                 var vcard = Editeur<uc_vcard>(page, typeof(uc_vcard));
                 var champs = new[] { "txtSociete", "txtNom", "txtPrenom", "txtTelephone", "txtMobile", "txtEmail", "txtInternet", "txtAdresse", "txtCasePostale", "txtNpa", "txtVille", "txtPays" };
                 var valeurs = new[] { "Fromagerie Dupré", "Dupré", "Hélène", "021 000 00 00", "079 000 00 00", "helene@exemple.ch", "www.exemple.ch", "Rue du Lac 3", "CP 12", "1000", "Lausanne", "Suisse" };
@@ -136,7 +131,7 @@ namespace tests
                     DossierTravail.Champ<TextBox>(vcard, champs[i]).Text = valeurs[i];
                 }
                 DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Carte de visite";
-                Assert.Equal(new[] { Enregistree }, Enregistrer(page));
+                Assert.Equal(new[] { Enregistree }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 string fichier = Active("Carte de visite").Objet;
                 string texte = File.ReadAllText(dossier.Objet(fichier));
                 Assert.Contains("N;LANGUAGE=fr-ch;CHARSET=Windows-1252:Dupré;Hélène", texte);
@@ -152,7 +147,7 @@ namespace tests
                 // Les fichiers vCard sont nommés à la seconde : le nouveau doit porter un autre nom.
                 Thread.Sleep(1100);
                 DossierTravail.Champ<TextBox>(vcard, "txtMobile").Text = "078 111 11 11";
-                Assert.Equal(new[] { Enregistree }, Enregistrer(page));
+                Assert.Equal(new[] { Enregistree }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 string nouveau = Active("Carte de visite").Objet;
                 Assert.NotEqual(fichier, nouveau);
                 Assert.False(File.Exists(dossier.Objet(fichier)));
@@ -162,22 +157,11 @@ namespace tests
 
         #region Aides
 
-        private static gest_actions Page(main fenetre)
-        {
-            var contenu = DossierTravail.Champ<Panel>(fenetre, "panel_contenu");
-            return Assert.IsType<gest_actions>(Assert.Single(contenu.Controls.Cast<Control>()));
-        }
-
         private static T Editeur<T>(gest_actions page, Type type) where T : Control
         {
             var editeur = Assert.Single(DossierTravail.Champ<Panel>(page, "panelType").Controls.Cast<Control>());
             Assert.IsType(type, editeur);
             return (T)editeur;
-        }
-
-        private static System.Collections.Generic.List<string> Enregistrer(gest_actions page)
-        {
-            return DossierTravail.Messages(() => DossierTravail.Appel(page, "btEnregistrer_Click"));
         }
 
         /// <summary>Un fichier à choisir, hors de data/objets (le dossier data est vidé à la fin).</summary>
@@ -233,7 +217,7 @@ namespace tests
             grille.ClearSelection();
             ligne.Selected = true;
             DossierTravail.Appel(liste, "btModifier_Click");
-            return Page(fenetre);
+            return DossierTravail.Page<gest_actions>(fenetre);
         }
 
         #endregion

@@ -13,20 +13,14 @@ namespace tests
             using (new DossierTravail())
             using (var fenetre = new main())
             {
-                var contenu = DossierTravail.Champ<Panel>(fenetre, "panel_contenu");
-                Assert.IsType<apropos>(Assert.Single(contenu.Controls.Cast<Control>()));
+                DossierTravail.Page<apropos>(fenetre);
                 Assert.Equal("Proximité inactive", DossierTravail.Champ<ToolStripStatusLabel>(fenetre, "toolStripStatus_Activite").Text);
 
-                DossierTravail.Appel(fenetre, "pbCampActives_Click");
-                Assert.IsType<list_actions>(Assert.Single(contenu.Controls.Cast<Control>()));
-                DossierTravail.Appel(fenetre, "pbAddQRCode_Click");
-                Assert.IsType<gest_actions>(Assert.Single(contenu.Controls.Cast<Control>()));
-                DossierTravail.Appel(fenetre, "pbMobile_Click");
-                Assert.IsType<list_mobile>(Assert.Single(contenu.Controls.Cast<Control>()));
-                DossierTravail.Appel(fenetre, "pbBluetooth_Click");
-                Assert.IsType<bluetooth_noradio>(Assert.Single(contenu.Controls.Cast<Control>()));
-                DossierTravail.Appel(fenetre, "nousContacterToolStripMenuItem_Click");
-                Assert.IsType<contact>(Assert.Single(contenu.Controls.Cast<Control>()));
+                DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
+                DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
+                DossierTravail.Ouvrir<bluetooth_noradio>(fenetre, "pbBluetooth_Click");
+                DossierTravail.Ouvrir<contact>(fenetre, "nousContacterToolStripMenuItem_Click");
             }
         }
 

@@ -17,11 +17,6 @@ namespace tests
             return new IniFile("config.ini", true).GetValue(section, cle);
         }
 
-        private static T Page<T>(main fenetre) where T : Control
-        {
-            return Assert.IsType<T>(Assert.Single(DossierTravail.Champ<Panel>(fenetre, "panel_contenu").Controls.Cast<Control>()));
-        }
-
         [Fact]
         public void Premier_demarrage_la_langue_choisie_va_dans_config_ini_et_sert()
         {
@@ -59,31 +54,28 @@ namespace tests
                 File.WriteAllText(Path.Combine(dossier.Chemin, "phones.txt"), "");
                 using (var fenetre = new main())
                 {
-                    DossierTravail.Appel(fenetre, "pbSettBluetooth_Click");
-                    var page = Page<settings_bluetooth>(fenetre);
+                    var page = DossierTravail.Ouvrir<settings_bluetooth>(fenetre, "pbSettBluetooth_Click");
                     DossierTravail.Champ<TextBox>(page, "txtSendDelay").Text = "9";
                     DossierTravail.Champ<TextBox>(page, "txtPiconet").Text = "Salon";
                     DossierTravail.Champ<CheckBox>(page, "cbAutomaticStart").Checked = true;
                     DossierTravail.Champ<CheckBox>(page, "cbAutomaticStart").Checked = true;
-                    Assert.Empty(DossierTravail.Messages(() => DossierTravail.Appel(page, "btEnregistrer_Click")));
+                    Assert.Empty(DossierTravail.Clic(page, "btEnregistrer_Click"));
                     Assert.Equal("9", Config("bluetooth", "senddelay"));
                     Assert.Equal("Salon", Config("bluetooth", "piconet"));
                     Assert.Equal("1", Config("setup", "automatic_start"));
 
-                    DossierTravail.Appel(fenetre, "pbBluetooth_Click");
-                    Assert.Equal("9 sec.", DossierTravail.Champ<Label>(Page<bluetooth_admin>(fenetre), "lblSendDelaySec").Text);
+                    Assert.Equal("9 sec.", DossierTravail.Champ<Label>(DossierTravail.Ouvrir<bluetooth_admin>(fenetre, "pbBluetooth_Click"), "lblSendDelaySec").Text);
                     string nom = "";
                     DossierTravail.Champ<bluetooth_wcl>(fenetre, "bluetesweb").wclProximitySender.SendRadio.GetName(ref nom);
                     Assert.Equal("Salon", nom);
 
-                    DossierTravail.Appel(fenetre, "pbSettBluetooth_Click");
-                    page = Page<settings_bluetooth>(fenetre);
+                    page = DossierTravail.Ouvrir<settings_bluetooth>(fenetre, "pbSettBluetooth_Click");
                     DossierTravail.Champ<TextBox>(page, "txtMaxConnection").Text = "";
                     DossierTravail.Champ<TextBox>(page, "txtTimeout").Text = "256";
                     DossierTravail.Champ<TextBox>(page, "txtPin").Text = "12a4";
                     DossierTravail.Champ<TextBox>(page, "txtSendDelay").Text = "3";
                     string avant = File.ReadAllText("config.ini");
-                    string message = Assert.Single(DossierTravail.Messages(() => DossierTravail.Appel(page, "btEnregistrer_Click")));
+                    string message = Assert.Single(DossierTravail.Clic(page, "btEnregistrer_Click"));
                     Assert.Contains("Le nombre de connexions maximum est obligatoire.", message);
                     Assert.Contains("Le délai d'attente doit être un entier de 0 à 255.", message);
                     Assert.Contains("Le code PIN ne doit contenir que des chiffres.", message);
@@ -99,8 +91,7 @@ namespace tests
             using (new DossierTravail())
             using (var fenetre = new main())
             {
-                DossierTravail.Appel(fenetre, "pbSettAppli_Click");
-                var page = Page<settings_appli>(fenetre);
+                var page = DossierTravail.Ouvrir<settings_appli>(fenetre, "pbSettAppli_Click");
                 // la case "générateur d'image" et sa clé moduleCoupon portent des noms différents
                 Assert.True(DossierTravail.Champ<Control>(fenetre, "pbAddGenImage").Enabled);
                 DossierTravail.Champ<CheckBox>(page, "cbContenu").Checked = false;
@@ -119,20 +110,19 @@ namespace tests
             using (var dossier = new DossierTravail())
             using (var fenetre = new main())
             {
-                DossierTravail.Appel(fenetre, "pbSettAppli_Click");
-                var page = Page<settings_appli>(fenetre);
+                var page = DossierTravail.Ouvrir<settings_appli>(fenetre, "pbSettAppli_Click");
                 var nom = DossierTravail.Champ<TextBox>(page, "txtBdNouveau");
                 var bases = DossierTravail.Champ<ComboBox>(page, "cbBdExitant");
 
                 // une campagne dans la base actuelle : la base ouverte ensuite ne l'a pas
                 Campagnes.insert("Soldes", "image", true, "soldes.png", "moduleImage", false, "");
                 nom.Text = "";
-                Assert.Contains("Le nom de la nouvelle base est obligatoire.", Assert.Single(DossierTravail.Messages(() => DossierTravail.Appel(page, "btBdCreer_Click"))));
+                Assert.Contains("Le nom de la nouvelle base est obligatoire.", Assert.Single(DossierTravail.Clic(page, "btBdCreer_Click")));
                 nom.Text = "magasin";
-                Assert.Empty(DossierTravail.Messages(() => DossierTravail.Appel(page, "btBdCreer_Click")));
+                Assert.Empty(DossierTravail.Clic(page, "btBdCreer_Click"));
                 Assert.True(File.Exists(Path.Combine(dossier.Chemin, "data", "bd", "magasin.db")));
                 Assert.Equal(new[] { "database.db", "magasin.db" }, bases.Items.Cast<string>().OrderBy(b => b));
-                Assert.Contains("Une base de données porte déjà ce nom.", Assert.Single(DossierTravail.Messages(() => DossierTravail.Appel(page, "btBdCreer_Click"))));
+                Assert.Contains("Une base de données porte déjà ce nom.", Assert.Single(DossierTravail.Clic(page, "btBdCreer_Click")));
 
                 bases.SelectedItem = "magasin.db";
                 DossierTravail.Appel(page, "btBdOuvrir_Click");
@@ -141,11 +131,11 @@ namespace tests
                 Assert.Empty(Campagnes.GetCampagnesActives());
 
                 bases.SelectedItem = "database.db";
-                Assert.Empty(DossierTravail.Messages(() => DossierTravail.Appel(page, "btBdDel_Click")));
+                Assert.Empty(DossierTravail.Clic(page, "btBdDel_Click"));
                 Assert.False(File.Exists(Path.Combine(dossier.Chemin, "data", "bd", "database.db")));
                 Assert.Equal(new[] { "magasin.db" }, bases.Items.Cast<string>());
                 Assert.Equal("magasin.db", Config("setup", "bd"));
-                Assert.Equal(new[] { "Impossible de supprimer la dernière base de données." }, DossierTravail.Messages(() => DossierTravail.Appel(page, "btBdDel_Click")));
+                Assert.Equal(new[] { "Impossible de supprimer la dernière base de données." }, DossierTravail.Clic(page, "btBdDel_Click"));
             }
         }
 
@@ -158,13 +148,12 @@ namespace tests
                 using (new DossierTravail())
                 using (var fenetre = new main())
                 {
-                    DossierTravail.Appel(fenetre, "pbSettAppli_Click");
-                    var page = Page<settings_appli>(fenetre);
+                    var page = DossierTravail.Ouvrir<settings_appli>(fenetre, "pbSettAppli_Click");
                     var langues = DossierTravail.Champ<ComboBox>(page, "cbLangue");
                     // le code compare ces textes exacts
                     Assert.Equal(new[] { "Français", "English", "Español" }, langues.Items.Cast<string>());
                     langues.SelectedIndex = 2;
-                    Assert.Equal(new[] { "Por favor, reinicie la aplicación." }, DossierTravail.Messages(() => DossierTravail.Appel(page, "btChangeLangue_Click")));
+                    Assert.Equal(new[] { "Por favor, reinicie la aplicación." }, DossierTravail.Clic(page, "btChangeLangue_Click"));
                     Assert.Equal("spanish", Config("setup", "language"));
                     Assert.Equal("es-ES", Thread.CurrentThread.CurrentUICulture.Name);
                 }
