@@ -181,6 +181,31 @@ namespace tests
         }
 
         [Fact]
+        public void Au_rappel_de_la_version_d_essai_Oui_reprend_l_envoi()
+        {
+            using (var dossier = new DossierTravail(Config))
+            {
+                File.WriteAllText("phones.txt", "00:1A:7D:11:22:33;Phone A;5898764\n");
+                string id = Campagne(dossier, "Soldes", "soldes.png");
+                AvecMain((fenetre, radio) =>
+                {
+                    fenetre.Show();
+                    Assert.Empty(DossierTravail.Clic(DossierTravail.Ouvrir<bluetooth_admin>(fenetre, "pbBluetooth_Click"), "btStart_Click"));
+                    DossierTravail.Attendre(() => Statut(id, AdresseA)?.Status == "Sent");
+                    var rappel = DossierTravail.Champ<System.Timers.Timer>(fenetre, "time_demo");
+                    rappel.AutoReset = false;
+                    rappel.Interval = 200;
+                    Assert.Single(DossierTravail.Messages(() => DossierTravail.Attendre(() => false, 1500), true));
+
+                    File.AppendAllText("phones.txt", "00:50:F2:44:55:66;Phone B;5898764\n");
+                    DossierTravail.Attendre(() => Statut(id, AdresseB)?.Status == "Sent");
+                    Assert.Equal("Sent", Statut(id, AdresseB)?.Status);
+                    Assert.Equal("Proximité active", Etat(fenetre));
+                });
+            }
+        }
+
+        [Fact]
         public void Le_demarrage_automatique_envoie_des_l_ouverture_de_main()
         {
             using (var dossier = new DossierTravail(Config))
@@ -292,6 +317,36 @@ namespace tests
 
                     page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
                     Assert.Equal(new object[] { "Phone B", "Phone A" }, Colonne(page, "dataGridView_Devices", "Nom"));
+                });
+            }
+        }
+
+        [Fact]
+        public void Apres_la_ligne_retiree_en_dernier_un_clic_selectionne_une_autre_ligne()
+        {
+            using (new DossierTravail())
+            {
+                string soldes = Campagnes.insert("Soldes", "image", true, "soldes.png", "moduleImage", false, "");
+                string rentree = Campagnes.insert("Rentrée", "image", true, "rentree.png", "moduleImage", false, "");
+                Devices.insert(AdresseA, "Phone A", "codPhone", false);
+                Devices.insert(AdresseB, "Phone B", "codPhone", false);
+                foreach (string campagne in new[] { soldes, rentree }) CampagnesDevices.insert(campagne, Devices.getDeviceByAdresse(AdresseA).IDDevice);
+                AvecMain((fenetre, radio) =>
+                {
+                    fenetre.Show();
+                    var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
+                    var mobiles = DossierTravail.Champ<DataGridView>(page, "dataGridView_Devices");
+                    var campagnes = DossierTravail.Champ<DataGridView>(page, "dataGridView_CampagnesDevices");
+                    Assert.Equal(new object[] { "Phone B", "Phone A" }, Colonne(page, "dataGridView_Devices", "Nom"));
+                    DossierTravail.Cliquer(mobiles, 1);
+                    DossierTravail.Cliquer(campagnes, 1);
+                    DossierTravail.Appel(page, "btResetStatut_Click");
+                    DossierTravail.Cliquer(campagnes, 0);
+                    Assert.Single(campagnes.SelectedRows);
+
+                    Assert.Equal(new[] { "Le mobile a été mis en liste noire." }, DossierTravail.Clic(page, "btBlacklist_Click"));
+                    DossierTravail.Cliquer(mobiles, 0);
+                    Assert.Equal("Phone B", Assert.Single(mobiles.SelectedRows.Cast<DataGridViewRow>()).Cells["Nom"].Value);
                 });
             }
         }

@@ -454,6 +454,28 @@ namespace tests
         }
 
         [Fact]
+        public void Apres_la_suppression_de_la_derniere_ligne_un_clic_selectionne_une_autre_campagne()
+        {
+            using (var dossier = new DossierTravail())
+            {
+                foreach (string description in new[] { "Soldes", "Rentrée", "Noël", "Tarifs" }) Campagne(dossier, description, true);
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    var liste = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
+                    var grille = DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes");
+                    List<string> ids = Lignes(grille, "IDCampagne");
+                    DossierTravail.Cliquer(grille, 3);
+                    Assert.Equal(new[] { "La campagne a été supprimée." }, DossierTravail.Clic(liste, "btSupprimer_Click"));
+                    Assert.Equal(ids.Take(3), Lignes(grille, "IDCampagne"));
+
+                    DossierTravail.Cliquer(grille, 0);
+                    Assert.Equal(ids[0], Assert.Single(grille.SelectedRows.Cast<DataGridViewRow>()).Cells["IDCampagne"].Value);
+                }
+            }
+        }
+
+        [Fact]
         public void Reinitialiser_le_statut_d_un_mobile_puis_de_tous_les_mobiles_de_la_campagne()
         {
             using (var dossier = new DossierTravail())

@@ -91,6 +91,17 @@ namespace tests
             return Page<T>(fenetre);
         }
 
+        /// <summary>Clic de souris sur la première cellule visible de la ligne, par la gestion de la souris de la grille elle-même.</summary>
+        public static void Cliquer(DataGridView grille, int ligne)
+        {
+            System.Drawing.Rectangle cellule = grille.GetCellDisplayRectangle(grille.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index, ligne, false);
+            var souris = new MouseEventArgs(MouseButtons.Left, 1, cellule.X + cellule.Width / 2, cellule.Y + cellule.Height / 2, 0);
+            foreach (string evenement in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(evenement, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grille, new object[] { souris });
+            }
+        }
+
         /// <summary>Clique un bouton d'une page ; rend les textes des boîtes de message qu'il ouvre.</summary>
         public static List<string> Clic(object page, string gestionnaire)
         {
@@ -99,9 +110,9 @@ namespace tests
 
         /// <summary>
         /// Lance l'action ; chaque boîte de message qu'elle ouvre (printMsg) est fermée aussitôt et son
-        /// texte est rendu, dans l'ordre.
+        /// texte est rendu, dans l'ordre. Avec oui, la boîte est fermée par son premier bouton (Oui).
         /// </summary>
-        public static List<string> Messages(Action action)
+        public static List<string> Messages(Action action, bool oui = false)
         {
             var textes = new List<string>();
             using (var minuteur = new Timer { Interval = 50 })
@@ -111,7 +122,8 @@ namespace tests
                     foreach (Form boite in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
                     {
                         textes.Add((string)boite.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(boite));
-                        boite.Close();
+                        if (oui) ((Button[])boite.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(boite))[0].PerformClick();
+                        else boite.Close();
                     }
                 };
                 minuteur.Start();

@@ -37,8 +37,8 @@ namespace bluetooth
         private PictureBox pictureBox3;
         private Button btResetStatut;
         private Button btResetAll;
-        readonly BindingSource bsBindingSource_campagnes = new BindingSource(); 
-        readonly BindingSource bsBindingSource_campagnesdevices = new BindingSource();
+        BindingSource bsBindingSource_campagnes = new BindingSource(); 
+        BindingSource bsBindingSource_campagnesdevices = new BindingSource();
 
         private readonly ResourceManager resmgr = new ResourceManager("bluetooth.global",
                                                                                Assembly.GetExecutingAssembly());
@@ -99,8 +99,8 @@ namespace bluetooth
 
         private void populateGrid_Campagnes() {
             try {
-                // The same binding sources are reused on every refresh; only their DataSource is
-                // replaced.
+                // Each refresh gives the grid a new binding source: Mono's CurrencyManager keeps its
+                // old position over a shorter list, and the next click on a row then throws.
                 var dataSrc = new SortableSearchableList<objCampagnes>();
                 // SelectedIndex is -1 only when the combo has no items. Then null is passed
                 // instead of a type.
@@ -111,7 +111,7 @@ namespace bluetooth
                 foreach (objCampagnes c in campagnes) {
                     dataSrc.Add(c);
                 }
-                bsBindingSource_campagnes.DataSource = dataSrc;
+                bsBindingSource_campagnes = new BindingSource(dataSrc, null);
                 // Lié après ses données : Mono ne crée les colonnes qu'à la liaison de la grille
                 dataGridView_Campagnes.DataSource = bsBindingSource_campagnes;
 
@@ -166,7 +166,7 @@ namespace bluetooth
                         d.Status = statut;
                         dataSrc.Add(d);
                     }
-                    bsBindingSource_campagnesdevices.DataSource = dataSrc;
+                    bsBindingSource_campagnesdevices = new BindingSource(dataSrc, null);
                     dataGridView_CampagnesDevices.DataSource = bsBindingSource_campagnesdevices;
 
                     dataGridView_CampagnesDevices.Columns["IDCampagneDevice"].Visible = false;

@@ -43,8 +43,8 @@ namespace bluetooth
 
         private readonly bool blackliste;
 
-        private readonly BindingSource bsBindingSource_campagnesdevices = new BindingSource();
-        private readonly BindingSource bsBindingSource_devices = new BindingSource();
+        private BindingSource bsBindingSource_campagnesdevices = new BindingSource();
+        private BindingSource bsBindingSource_devices = new BindingSource();
 
         /// <summary>
         ///   lien vers fichier dresource
@@ -405,8 +405,9 @@ namespace bluetooth
                 }
 
                 // Reassigning the list rebinds the grid and raises SelectionChanged, so the
-                // campaign grid is refilled as part of this call.
-                bsBindingSource_devices.DataSource = sortableSearchableList;
+                // campaign grid is refilled as part of this call. A new binding source each time:
+                // Mono's CurrencyManager keeps its old position over a shorter list.
+                bsBindingSource_devices = new BindingSource(sortableSearchableList, null);
                 dataGridView_Devices.DataSource = this.bsBindingSource_devices;
 
 
@@ -479,7 +480,7 @@ namespace bluetooth
                     }
                 }
 
-                bsBindingSource_campagnesdevices.DataSource = sortableSearchableList;
+                bsBindingSource_campagnesdevices = new BindingSource(sortableSearchableList, null);
                 dataGridView_CampagnesDevices.DataSource = this.bsBindingSource_campagnesdevices;
 
 

@@ -110,10 +110,11 @@ namespace bluetooth
                 //Test si le logiciel est enregistré, dans le cas contraire on affiche un message bloquant au bout de 15 minutes
                 if(!NetStubs.IntelliProtector.IsSoftwareRegistered()){
                     // 900000 ms is 15 × 60 × 1000. AutoReset is left at its default of true, so
-                    // this fires every 15 minutes, not once. No SynchronizingObject is set, so
-                    // Elapsed is raised on a thread-pool thread. On registered copies time_demo
-                    // stays null.
+                    // this fires every 15 minutes, not once. SynchronizingObject is the window, so
+                    // Elapsed is raised on its thread like every other event of main. On
+                    // registered copies time_demo stays null.
                     this.time_demo = new System.Timers.Timer(900000); //15 Minutes
+                    this.time_demo.SynchronizingObject = this;
                     this.time_demo.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimedEvent);
                     this.time_demo.Enabled = true;
                 }
