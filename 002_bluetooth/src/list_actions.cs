@@ -37,8 +37,6 @@ namespace bluetooth
         private PictureBox pictureBox3;
         private Button btResetStatut;
         private Button btResetAll;
-        BindingSource bsBindingSource_campagnes = new BindingSource(); 
-        BindingSource bsBindingSource_campagnesdevices = new BindingSource();
 
         private readonly ResourceManager resmgr = new ResourceManager("bluetooth.global",
                                                                                Assembly.GetExecutingAssembly());
@@ -111,7 +109,7 @@ namespace bluetooth
                 foreach (objCampagnes c in campagnes) {
                     dataSrc.Add(c);
                 }
-                bsBindingSource_campagnes = new BindingSource(dataSrc, null);
+                var bsBindingSource_campagnes = new BindingSource(dataSrc, null);
                 // Lié après ses données : Mono ne crée les colonnes qu'à la liaison de la grille
                 dataGridView_Campagnes.DataSource = bsBindingSource_campagnes;
 
@@ -166,7 +164,7 @@ namespace bluetooth
                         d.Status = statut;
                         dataSrc.Add(d);
                     }
-                    bsBindingSource_campagnesdevices = new BindingSource(dataSrc, null);
+                    var bsBindingSource_campagnesdevices = new BindingSource(dataSrc, null);
                     dataGridView_CampagnesDevices.DataSource = bsBindingSource_campagnesdevices;
 
                     dataGridView_CampagnesDevices.Columns["IDCampagneDevice"].Visible = false;

@@ -43,9 +43,6 @@ namespace bluetooth
 
         private readonly bool blackliste;
 
-        private BindingSource bsBindingSource_campagnesdevices = new BindingSource();
-        private BindingSource bsBindingSource_devices = new BindingSource();
-
         /// <summary>
         ///   lien vers fichier dresource
         /// </summary>
@@ -407,8 +404,8 @@ namespace bluetooth
                 // Reassigning the list rebinds the grid and raises SelectionChanged, so the
                 // campaign grid is refilled as part of this call. A new binding source each time:
                 // Mono's CurrencyManager keeps its old position over a shorter list.
-                bsBindingSource_devices = new BindingSource(sortableSearchableList, null);
-                dataGridView_Devices.DataSource = this.bsBindingSource_devices;
+                var bsBindingSource_devices = new BindingSource(sortableSearchableList, null);
+                dataGridView_Devices.DataSource = bsBindingSource_devices;
 
 
                 // Columns are generated from the bound object's properties, so they exist only
@@ -480,8 +477,8 @@ namespace bluetooth
                     }
                 }
 
-                bsBindingSource_campagnesdevices = new BindingSource(sortableSearchableList, null);
-                dataGridView_CampagnesDevices.DataSource = this.bsBindingSource_campagnesdevices;
+                var bsBindingSource_campagnesdevices = new BindingSource(sortableSearchableList, null);
+                dataGridView_CampagnesDevices.DataSource = bsBindingSource_campagnesdevices;
 
 
                 dataGridView_CampagnesDevices.Columns["IDCampagneDevice"].Visible = false;
