@@ -73,13 +73,6 @@ namespace tests
             return DossierTravail.Champ<DataGridView>(page, grille).Rows.Cast<DataGridViewRow>().Select(l => l.Cells[colonne].Value).ToList();
         }
 
-        /// <summary>Choisit la ligne de la grille dont la colonne a cette valeur, comme un clic.</summary>
-        private static void Choisir(Control page, string grille, string colonne, string valeur)
-        {
-            var vue = DossierTravail.Champ<DataGridView>(page, grille);
-            vue.CurrentCell = vue.Rows.Cast<DataGridViewRow>().First(l => (string)l.Cells[colonne].Value == valeur).Cells[colonne];
-        }
-
         #endregion
 
         #region Envoi de proximité
@@ -301,14 +294,14 @@ namespace tests
                 {
                     var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
                     Assert.Equal(new object[] { "Phone B", "Phone A" }, Colonne(page, "dataGridView_Devices", "Nom"));
-                    Choisir(page, "dataGridView_Devices", "Nom", "Phone A");
+                    DossierTravail.Selectionner(DossierTravail.Champ<DataGridView>(page, "dataGridView_Devices"), "Nom", "Phone A");
                     Assert.Equal(new[] { "Le mobile a été mis en liste noire." }, DossierTravail.Clic(page, "btBlacklist_Click"));
                     Assert.Equal(new object[] { "Phone B" }, Colonne(page, "dataGridView_Devices", "Nom"));
                     Assert.True(Devices.getDeviceByAdresse(AdresseA).Blackliste);
 
                     var noire = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobileBlackliste_Click");
                     Assert.Equal(new object[] { "Phone A" }, Colonne(noire, "dataGridView_Devices", "Nom"));
-                    Choisir(noire, "dataGridView_Devices", "Nom", "Phone A");
+                    DossierTravail.Selectionner(DossierTravail.Champ<DataGridView>(noire, "dataGridView_Devices"), "Nom", "Phone A");
                     Assert.False(DossierTravail.Champ<Button>(noire, "btBlacklist").Enabled);
                     Assert.True(DossierTravail.Champ<Button>(noire, "btDelBlacklist").Enabled);
                     Assert.Equal(new[] { "Le mobile a été retiré de la liste noire." }, DossierTravail.Clic(noire, "btDelBlacklist_Click"));
@@ -392,7 +385,7 @@ namespace tests
                 AvecMain((fenetre, radio) =>
                 {
                     var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
-                    Choisir(page, "dataGridView_Devices", "Nom", "Phone A");
+                    DossierTravail.Selectionner(DossierTravail.Champ<DataGridView>(page, "dataGridView_Devices"), "Nom", "Phone A");
                     Assert.Empty(DossierTravail.Clic(page, "btSupprimer_Click"));
                     Assert.Equal(new object[] { "Phone B" }, Colonne(page, "dataGridView_Devices", "Nom"));
                     Assert.Null(Devices.getDeviceByAdresse(AdresseA));
@@ -428,11 +421,11 @@ namespace tests
                 AvecMain((fenetre, radio) =>
                 {
                     var page = DossierTravail.Ouvrir<list_mobile>(fenetre, "pbMobile_Click");
-                    Choisir(page, "dataGridView_Devices", "Nom", "Phone A");
+                    DossierTravail.Selectionner(DossierTravail.Champ<DataGridView>(page, "dataGridView_Devices"), "Nom", "Phone A");
                     Assert.Equal(new object[] { "Envoyé", "Tentative" }, Colonne(page, "dataGridView_CampagnesDevices", "Status").OrderBy(s => s));
                     Assert.Contains("3", Colonne(page, "dataGridView_CampagnesDevices", "NbTentatives"));
 
-                    Choisir(page, "dataGridView_CampagnesDevices", "Fk_description", "Soldes");
+                    DossierTravail.Selectionner(DossierTravail.Champ<DataGridView>(page, "dataGridView_CampagnesDevices"), "Fk_description", "Soldes");
                     DossierTravail.Appel(page, "btResetStatut_Click");
                     Assert.Equal(new object[] { "Promo" }, Colonne(page, "dataGridView_CampagnesDevices", "Fk_description"));
                     Assert.Null(Statut(soldes, AdresseA));

@@ -45,19 +45,11 @@ namespace tests
             }
         }
 
-        /// <summary>Sélectionne dans une grille la ligne dont la colonne porte la valeur, comme un clic de l'utilisateur.</summary>
-        private static void Selectionner(DataGridView grille, string colonne, string valeur)
-        {
-            DataGridViewRow ligne = grille.Rows.Cast<DataGridViewRow>().Single(r => valeur.Equals(r.Cells[colonne].Value?.ToString()));
-            grille.CurrentCell = ligne.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-            ligne.Selected = true;
-        }
-
         /// <summary>Ouvre la liste des campagnes actives, sélectionne la campagne et clique « Modifier ».</summary>
         private static gest_actions Modifier(main fenetre, string id)
         {
             var liste = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
-            Selectionner(DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
+            DossierTravail.Selectionner(DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
             DossierTravail.Appel(liste, "btModifier_Click");
             return Assert.IsType<gest_actions>(DossierTravail.Champ<Panel>(fenetre, "panel_contenu").Controls[0]);
         }
@@ -401,7 +393,7 @@ namespace tests
                     DossierTravail.Champ<ComboBox>(actives, "cbType").SelectedValue = "image";
                     DossierTravail.Appel(actives, "btFiltrer_Click");
 
-                    Selectionner(grille, "IDCampagne", id);
+                    DossierTravail.Selectionner(grille, "IDCampagne", id);
                     Assert.True(DossierTravail.Champ<Button>(actives, "btDesactiver").Enabled);
                     Assert.False(DossierTravail.Champ<Button>(actives, "btActiver").Enabled);
                     Assert.Equal(new[] { "La campagne a été désactivée." }, DossierTravail.Clic(actives, "btDesactiver_Click"));
@@ -410,7 +402,7 @@ namespace tests
                     var inactives = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampInactives_Click");
                     grille = DossierTravail.Champ<DataGridView>(inactives, "dataGridView_Campagnes");
                     Assert.Equal(new[] { "Archives", "Soldes" }, Lignes(grille, "Description").OrderBy(d => d));
-                    Selectionner(grille, "IDCampagne", id);
+                    DossierTravail.Selectionner(grille, "IDCampagne", id);
                     Assert.True(DossierTravail.Champ<Button>(inactives, "btActiver").Enabled);
                     Assert.False(DossierTravail.Champ<Button>(inactives, "btDesactiver").Enabled);
                     Assert.Equal(new[] { "La campagne a été activée." }, DossierTravail.Clic(inactives, "btActiver_Click"));
@@ -438,7 +430,7 @@ namespace tests
                     fenetre.Show();
                     var liste = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
                     var grille = DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes");
-                    Selectionner(grille, "IDCampagne", id);
+                    DossierTravail.Selectionner(grille, "IDCampagne", id);
                     Assert.Equal(new[] { "La campagne a été supprimée." }, DossierTravail.Clic(liste, "btSupprimer_Click"));
                     Assert.Equal(new[] { "Rentrée" }, Lignes(grille, "Description"));
                 }
@@ -489,12 +481,12 @@ namespace tests
                 {
                     fenetre.Show();
                     var liste = DossierTravail.Ouvrir<list_actions>(fenetre, "pbCampActives_Click");
-                    Selectionner(DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
+                    DossierTravail.Selectionner(DossierTravail.Champ<DataGridView>(liste, "dataGridView_Campagnes"), "IDCampagne", id);
                     var mobiles = DossierTravail.Champ<DataGridView>(liste, "dataGridView_CampagnesDevices");
                     Assert.Equal(new[] { "Adresse", "Date", "Nom", "Statut", "Tentatives" }, Entetes(mobiles));
                     Assert.Equal(new[] { "Phone A:Envoyé", "Phone B:Refusé" }, mobiles.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Fk_nom"].Value + ":" + r.Cells["Status"].Value).OrderBy(t => t));
 
-                    Selectionner(mobiles, "IDCampagneDevice", phoneA);
+                    DossierTravail.Selectionner(mobiles, "IDCampagneDevice", phoneA);
                     DossierTravail.Appel(liste, "btResetStatut_Click");
                     Assert.Equal(new[] { "Phone B" }, Lignes(mobiles, "Fk_nom"));
                     Assert.Equal("001A7D445566", Assert.Single(CampagnesDevices.getCampagnesDevicesByIdCampagne(id)).Fk_adresse);

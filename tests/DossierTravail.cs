@@ -91,6 +91,14 @@ namespace tests
             return Page<T>(fenetre);
         }
 
+        /// <summary>Sélectionne dans une grille la ligne dont la colonne porte la valeur, comme un clic de l'utilisateur.</summary>
+        public static void Selectionner(DataGridView grille, string colonne, string valeur)
+        {
+            DataGridViewRow ligne = grille.Rows.Cast<DataGridViewRow>().Single(r => valeur.Equals(r.Cells[colonne].Value?.ToString()));
+            grille.CurrentCell = ligne.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            ligne.Selected = true;
+        }
+
         /// <summary>Clic de souris sur la première cellule visible de la ligne, par la gestion de la souris de la grille elle-même.</summary>
         public static void Cliquer(DataGridView grille, int ligne)
         {
