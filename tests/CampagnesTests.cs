@@ -390,6 +390,10 @@ namespace tests
                     DossierTravail.Champ<ComboBox>(actives, "cbType").SelectedValue = "text";
                     DossierTravail.Appel(actives, "btFiltrer_Click");
                     Assert.Equal(new[] { "Tarifs" }, Lignes(grille, "Description"));
+                    DossierTravail.Champ<TextBox>(actives, "txtDate").Text = System.DateTime.UtcNow.ToString("yyyy-MM-dd");
+                    DossierTravail.Appel(actives, "btFiltrer_Click");
+                    Assert.Equal(new[] { "Tarifs" }, Lignes(grille, "Description"));
+                    DossierTravail.Champ<TextBox>(actives, "txtDate").Text = "";
                     DossierTravail.Champ<ComboBox>(actives, "cbType").SelectedValue = "image";
                     DossierTravail.Appel(actives, "btFiltrer_Click");
 

@@ -29,6 +29,14 @@ namespace tests
                 Assert.Equal(7, jours.Count);
                 Assert.Equal("8.3", jours[0].HeureDebut);
                 Assert.Equal(6, jours.Count(j => j.Actif));
+
+                // DateAjout est gardée avec l'heure ; la recherche se fait au jour (AAAA-MM-JJ, UTC)
+                Assert.Contains(Campagnes.getCampagnesByDate(System.DateTime.UtcNow.ToString("yyyy-MM-dd")), c => c.IDCampagne == id);
+                Assert.True(JoursCampagnes.deleteByIdCampagne(id));
+                Assert.Empty(JoursCampagnes.getJoursCampagnesByIdCampagne(id));
+                Campagnes.insert("Tarifs", "text", true, "tarifs.txt", "moduleFichier", false, "");
+                Assert.True(Campagnes.desactiveAllCampagne());
+                Assert.Empty(Campagnes.GetCampagnesActives());
             }
         }
 

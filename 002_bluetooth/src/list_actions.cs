@@ -256,12 +256,13 @@ namespace bluetooth
                         // campaign row itself.
                         CampagnesDevices.deleteByIdCampagne(idCampagne);
                         JoursCampagnes.deleteByIdCampagne(idCampagne);
-                        Campagnes.delete(campagne);
+                        bool supprimee = Campagnes.delete(campagne);
                         // Objet is a bare file name inside data\objets. A null Objet checks the
-                        // folder path itself, which File.Exists reports as absent.
+                        // folder path itself, which File.Exists reports as absent. The file goes
+                        // only with its row.
                         String pathObjets = Application.StartupPath + "\\data\\objets\\";
                         String fichier = campagne.Objet;
-                        if (File.Exists(pathObjets + fichier)) File.Delete(pathObjets + fichier);
+                        if (supprimee && File.Exists(pathObjets + fichier)) File.Delete(pathObjets + fichier);
                         populateGrid_Campagnes();
                         printMsg.printMessageConfirmation(resmgr.GetString("list_action_1"));
                     }

@@ -23,6 +23,8 @@ namespace DalBalBluetoothAppl.Dal
 
     public class dalCampagnes
     {
+        // Dernier IDCampagne donné par insert
+        private static long dernierIdCampagne;
 
         #region Methode
 
@@ -159,9 +161,8 @@ namespace DalBalBluetoothAppl.Dal
 
             try
             {
-                // The argument is compared with the whole stored DateAjout value as text, with no
-                // date truncation.
-                strSql = "SELECT * FROM v_get_campagnes Where DateAjout='" + manipSQL.secureFormatSql(strDate) + "'";
+                // The argument is compared with the day part (YYYY-MM-DD) of the stored DateAjout value.
+                strSql = "SELECT * FROM v_get_campagnes Where date(DateAjout)='" + manipSQL.secureFormatSql(strDate) + "'";
 
                 //connexion à la BD
                 string strConn = manipSQL.getConnexionString();
@@ -217,13 +218,13 @@ namespace DalBalBluetoothAppl.Dal
                 if (!string.IsNullOrEmpty(strType))
                 {
                     // Conditions are joined in the order Type, DateAjout, Actif. Example: " WHERE
-                    // Type='x' AND DateAjout='y' AND Actif = '1'". A null or empty argument adds
+                    // Type='x' AND date(DateAjout)='y' AND Actif = '1'". A null or empty argument adds
                     // no condition.
                     manipSQL.addWhereEgal(ref w, "Type", strType);
                 }
                 if (!string.IsNullOrEmpty(strDate))
                 {
-                    manipSQL.addWhereEgal(ref w, "DateAjout", strDate);
+                    manipSQL.addWhereEgal(ref w, "date(DateAjout)", strDate);
                 }
                 if (!string.IsNullOrEmpty(strActif))
                 {
@@ -355,10 +356,12 @@ namespace DalBalBluetoothAppl.Dal
             try
             {
                 // The new campaign ID is the current time as a Windows file time: 100-nanosecond
-                // ticks since 1601-01-01 UTC, written as a decimal string of about 18 digits. The
+                // ticks since 1601-01-01 UTC, written as a decimal string of about 18 digits, or
+                // the last ID plus one when the clock has not moved since. The
                 // same string is written to IDCampagne and returned to the caller, so what the
                 // caller gets back is exactly the stored key.
-                string date = System.DateTime.Now.ToFileTime().ToString();
+                dernierIdCampagne = Math.Max(System.DateTime.Now.ToFileTime(), dernierIdCampagne + 1);
+                string date = dernierIdCampagne.ToString();
                 strSql = "INSERT INTO Campagnes " +
                     "(IDCampagne,Description,Actif,Objet,Type,DateAjout,Module,IDCampagnePere,DoitRecevoirLePere) " +
                     "VALUES ('" + date + "','" + manipSQL.secureFormatSql(stDescription) + "'," +
@@ -524,7 +527,7 @@ namespace DalBalBluetoothAppl.Dal
                 conn.Open();
 
                 int nbrow = cmd.ExecuteNonQuery();
-                boUpdate = nbrow == 1;
+                boUpdate = nbrow > 0;
 
 
             }
@@ -580,12 +583,6 @@ namespace DalBalBluetoothAppl.Dal
                 // separator. For "C:\obj\" and "a.pdf" the path is "C:\obj\a.pdf", so the setting
                 // must end with a path separator.
                 string strObjectPath = System.Configuration.ConfigurationManager.AppSettings["objectPath"];
-                // The file is removed before the DELETE runs. If the DELETE later fails, the file
-                // stays gone while the row remains.
-                if (System.IO.File.Exists(strObjectPath + objet))
-                {
-                    System.IO.File.Delete(strObjectPath + objet);
-                }
 
                 //connexion à la BD
                 string strConn = manipSQL.getConnexionString();
@@ -599,6 +596,11 @@ namespace DalBalBluetoothAppl.Dal
                 int nbrow = cmd.ExecuteNonQuery();
                 // True only when exactly one row was removed.
                 boDelete = nbrow == 1;
+                // The file is removed only once its row is gone, so a failed DELETE keeps both.
+                if (boDelete && System.IO.File.Exists(strObjectPath + objet))
+                {
+                    System.IO.File.Delete(strObjectPath + objet);
+                }
             }
             catch (Exception e)
             {

@@ -106,8 +106,7 @@ namespace DalBalBluetoothAppl.Dal
         }
 
         /// <summary>
-        /// Removes every day of a campaign. The result is true only when exactly one row was
-        /// removed, so a campaign with several days returns false.
+        /// Removes every day of a campaign. The result is true when at least one row was removed.
         /// </summary>
         public static bool deleteByIdCampagne(string strIDCampagne)
         {
@@ -131,7 +130,7 @@ namespace DalBalBluetoothAppl.Dal
                 SQLiteConn.Open();
 
                 int i = oSqlCmd.ExecuteNonQuery();
-                boResult = i == 1;
+                boResult = i > 0;
             }
             catch (Exception ex)
             {
