@@ -218,6 +218,8 @@ namespace tests
                 ini.Save();
                 AvecMain((fenetre, radio) =>
                 {
+                    // l'envoi a démarré dans le constructeur : la barre d'état le dit dès l'ouverture
+                    Assert.Equal("Proximité active", Etat(fenetre));
                     DossierTravail.Attendre(() => Statut(id, AdresseA)?.Status == "Sent");
                     Assert.Equal("Sent", Statut(id, AdresseA)?.Status);
                     Assert.Equal("Proximité active", Etat(fenetre));

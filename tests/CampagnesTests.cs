@@ -359,6 +359,15 @@ namespace tests
                     DossierTravail.Champ<TextBox>(DossierTravail.Champ<uc_jour>(page, "uc_jour_samedi"), "txtDe").Text = "10:05";
                     DossierTravail.Champ<CheckBox>(DossierTravail.Champ<uc_jour>(page, "uc_jour_samedi"), "cbJour").Checked = true;
                     Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
+
+                    // La base refuse la mise à jour : l'erreur est montrée, pas la confirmation
+                    using (var connexion = new System.Data.SQLite.SQLiteConnection(DalBalBluetoothAppl.manipSQL.getConnexionString()))
+                    {
+                        connexion.Open();
+                        new System.Data.SQLite.SQLiteCommand("CREATE TRIGGER refus BEFORE UPDATE ON Campagnes BEGIN SELECT RAISE(ABORT, 'refus'); END", connexion).ExecuteNonQuery();
+                    }
+                    DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Soldes refusées";
+                    Assert.Equal(new[] { "Impossible d'enregistrer la campagne." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 }
 
                 var campagne = Campagnes.getCampagneByIdCampagne(id);

@@ -67,14 +67,14 @@ namespace tests
             {
                 var page = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddVCal_Click");
                 var vcal = Editeur<uc_vcal>(page, typeof(uc_vcal));
-                Calendrier(vcal, "Soirée dégustation", "Cave du Château", "Vins du pays", new DateTime(2030, 6, 12, 18, 30, 0), new DateTime(2030, 6, 12, 21, 0, 0));
+                Calendrier(vcal, "Soirée dégustation", "Cave du Château", "Vins du pays\r\nPrix = 20 CHF", new DateTime(2030, 6, 12, 18, 30, 0), new DateTime(2030, 6, 12, 21, 0, 0));
                 DossierTravail.Champ<TextBox>(page, "txtDescription").Text = "Dégustation";
                 Assert.Equal(new[] { Enregistree }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 string fichier = Active("Dégustation").Objet;
                 string texte = File.ReadAllText(dossier.Objet(fichier));
                 Assert.Contains("SUMMARY:Soirée dégustation", texte);
                 Assert.Contains("LOCATION:Cave du Château", texte);
-                Assert.Contains("DESCRIPTION;ENCODING=QUOTED-PRINTABLE:Vins du pays", texte);
+                Assert.Contains("DESCRIPTION;ENCODING=QUOTED-PRINTABLE:Vins du pays=0D=0APrix =3D 20 CHF" + Environment.NewLine, texte);
                 Assert.Contains("DTSTART:20300612T183000", texte);
                 Assert.Contains("DTEND:20300612T210000", texte);
 
@@ -82,6 +82,7 @@ namespace tests
                 vcal = Editeur<uc_vcal>(page, typeof(uc_vcal));
                 Assert.Equal("Soirée dégustation", DossierTravail.Champ<TextBox>(vcal, "txtObjet").Text);
                 Assert.Equal("Cave du Château", DossierTravail.Champ<TextBox>(vcal, "txtLieu").Text);
+                Assert.Equal("Vins du pays\r\nPrix = 20 CHF", DossierTravail.Champ<TextBox>(vcal, "txtDescription").Text);
                 Assert.Equal(new DateTime(2030, 6, 12), DossierTravail.Champ<DateTimePicker>(vcal, "dtpDateDebut").Value.Date);
                 Assert.Equal(21, DossierTravail.Champ<DateTimePicker>(vcal, "dtpHeureFin").Value.Hour);
 
@@ -93,6 +94,10 @@ namespace tests
                 Assert.NotEqual(fichier, nouveau);
                 Assert.False(File.Exists(dossier.Objet(fichier)));
                 Assert.Contains("SUMMARY:Soirée fromages", File.ReadAllText(dossier.Objet(nouveau)));
+
+                // Deux évènements de la même seconde gardent chacun leur fichier
+                var evenement = new vCal(DateTime.Now, DateTime.Now, "Cave", "Visite", "");
+                Assert.NotEqual(evenement.genVCal(dossier.Chemin), evenement.genVCal(dossier.Chemin));
             }
         }
 
@@ -152,6 +157,10 @@ namespace tests
                 Assert.NotEqual(fichier, nouveau);
                 Assert.False(File.Exists(dossier.Objet(fichier)));
                 Assert.Contains("TEL;CELL;VOICE:078 111 11 11", File.ReadAllText(dossier.Objet(nouveau)));
+
+                // Deux cartes de la même seconde gardent chacune leur fichier
+                var carte = new vCard("", "Dupré", "Luc", "", "", "", "", "", "", "", "", "");
+                Assert.NotEqual(carte.genVCard(dossier.Chemin), carte.genVCard(dossier.Chemin));
             }
         }
 

@@ -30,6 +30,7 @@ namespace bluetooth
                 
                 afficheRadios();
                 afficheCampagnes();
+                afficheDevicesDetected();
                 afficheLogs();
 
                 lblDiscoverTimeoutSec.Text = this.bluetooth_wcl.DiscoveryTimout.ToString() + " sec.";

@@ -633,8 +633,7 @@ namespace bluetooth
             try
             {
                 // An existing campaign is reloaded so stored fields this form doesn't edit keep
-                // their values. If anything here throws, the error is logged and the object built
-                // so far is returned, which may be null.
+                // their values. If anything here throws, the error is logged and null is returned.
                 campagne = !string.IsNullOrEmpty(idAction) ? Campagnes.getCampagneByIdCampagne(idAction) : new objCampagnes();
 
                 campagne.Actif = rbActifOui.Checked;
@@ -652,10 +651,10 @@ namespace bluetooth
                 }
 
                 // GetNomFichier returns an empty string, not null, when no module matches or it
-                // fails. Objet and Type are then still overwritten.
+                // fails. Objet and Type then keep their stored values.
                 var objet = GetNomFichier();
 
-                if (objet != null)
+                if (!string.IsNullOrEmpty(objet))
                 {
                     campagne.Objet = objet;
                     campagne.Type = FormatsFichiers.getTypeByObjet(objet);
@@ -664,6 +663,7 @@ namespace bluetooth
             catch (Exception ex)
             {
                 ExceptionLoggerWithSmtp.Error("gest_actions.GetAction {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                campagne = null;
             }
 
             return campagne;
@@ -757,7 +757,11 @@ namespace bluetooth
 
                     string idCampagne;
 
-                    if (!string.IsNullOrEmpty(campagne.IDCampagne))
+                    if (campagne == null)
+                    {
+                        idCampagne = "-1";
+                    }
+                    else if (!string.IsNullOrEmpty(campagne.IDCampagne))
                     {
                         // update reports a bool. It is mapped to "-1" so one check below covers
                         // both update and insert.
@@ -768,9 +772,9 @@ namespace bluetooth
                         idCampagne = Campagnes.insert(campagne);
                     }
 
-                    // "-1" and "0" are both treated as a failed save, and then the days are left
-                    // unchanged.
-                    if (idCampagne != "-1" && idCampagne != "0")
+                    // "", "-1" and "0" are all treated as a failed save: the days are left
+                    // unchanged and the error is shown.
+                    if (!string.IsNullOrEmpty(idCampagne) && idCampagne != "-1" && idCampagne != "0")
                     {
                         //Supression des jours de la campagne avant insert
                         if (!string.IsNullOrEmpty(idCampagne))
@@ -788,9 +792,12 @@ namespace bluetooth
                             JoursCampagnes.insert(jours);
                         }
 
+                        printMsg.printMessageConfirmation(resmgr.GetString("gest_action_1"));
                     }
-
-                    printMsg.printMessageConfirmation(resmgr.GetString("gest_action_1"));
+                    else
+                    {
+                        printMsg.printMessageErreur(resmgr.GetString("gest_action_5"));
+                    }
                 }
                 else
                 {

@@ -222,6 +222,12 @@ namespace bluetooth
             }
         }
         
+        internal static string gest_action_5 {
+            get {
+                return ResourceManager.GetString("gest_action_5", resourceCulture);
+            }
+        }
+        
         internal static string lic_enregistre_1 {
             get {
                 return ResourceManager.GetString("lic_enregistre_1", resourceCulture);

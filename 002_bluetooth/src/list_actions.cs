@@ -148,7 +148,7 @@ namespace bluetooth
             try
             {
                 var dataSrc = new SortableSearchableList<objCampagnesDevices>();
-                // With no campaign selected, the device binding source is left unchanged.
+                // With no campaign selected, the device grid is emptied.
                 if (estSelect()) {
                     List<objCampagnesDevices> listes = CampagnesDevices.getCampagnesDevicesByIdCampagne(getSelectGrid());
                     foreach (objCampagnesDevices d in listes) {
@@ -188,6 +188,9 @@ namespace bluetooth
                     dataGridView_CampagnesDevices.Columns["Fk_nom"].HeaderText = resmgr.GetString("col_nom");
                     dataGridView_CampagnesDevices.Columns["NbTentatives"].HeaderText = resmgr.GetString("col_tentatives");
                     dataGridView_CampagnesDevices.Columns["Status"].HeaderText = resmgr.GetString("col_status");
+                }
+                else {
+                    dataGridView_CampagnesDevices.DataSource = null;
                 }
 
             }

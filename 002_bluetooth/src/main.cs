@@ -48,6 +48,9 @@ namespace bluetooth
                 this.bluetesweb.eventHandler_changeAPI += new System.EventHandler(this.eventHandler_changeAPI);
                 this.bluetesweb.eventHandler_loadAPI += new EventHandler(eventHandler_loadAPI);
 
+                // Les paramètres d'envoi sont chargés avant init() : le démarrage automatique s'y fait
+                this.loadConfigBluetooth();
+
                 // Appel de la fonction permettant de charger les paramètres de l'application
                 this.bluetesweb.init();
 
@@ -88,8 +91,8 @@ namespace bluetooth
                 // Définit le répertoire des objets à envoyer
                 this.bluetesweb.setObjectPath(Application.StartupPath + "\\data\\objets\\");
 
-                // On défini sur inactif la proximité
-                this.toolStripStatus_Activite.Text = this.resmgr.GetString("main_2");
+                // On affiche l'état de la proximité (le démarrage automatique a pu la lancer dans init())
+                this.eventHandler_changeStatusProximity(this, EventArgs.Empty);
 
                 // On affiche l'heure dans la barre d'état
                 this.printHeure();
@@ -100,8 +103,9 @@ namespace bluetooth
 
                 // Appel de la fonction permettant de charger les paramètres de l'application
                 this.loadConfigApplication();
-                // Both loaders touch objects created by InitializeComponent, so they must stay
-                // after it. Both rethrow, so a bad value aborts construction of the window.
+                // loadConfigApplication touches objects created by InitializeComponent, so it must
+                // stay after it. loadConfigBluetooth runs again to give the piconet name to the
+                // radio that init() set up. Both rethrow, so a bad value aborts construction of the window.
                 this.loadConfigBluetooth();
 
                 // Affichage du panel pour la page d'acceuil
@@ -289,8 +293,8 @@ namespace bluetooth
         {
             try
             {
-                // main_1 is the active text and main_2 the inactive one; the constructor starts
-                // with main_2 before any status change is reported.
+                // main_1 is the active text and main_2 the inactive one; the constructor calls
+                // this too, once the status bar exists.
                 this.toolStripStatus_Activite.Text = this.bluetesweb.wclProximitySender.Active ? this.resmgr.GetString("main_1") : this.resmgr.GetString("main_2");
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -98,9 +99,9 @@ namespace bluetooth
             }
             if (!string.IsNullOrEmpty(description))
             {
-                // The description is written as is, without quoted-printable encoding, even though
-                // the property declares it.
-                vcalFichier.AppendFormat("DESCRIPTION;ENCODING=QUOTED-PRINTABLE:{0}{1}", description, Environment.NewLine);
+                // The description is quoted-printable encoded, as the property declares, so its line
+                // breaks and '=' signs stay inside this one line.
+                vcalFichier.AppendFormat("DESCRIPTION;ENCODING=QUOTED-PRINTABLE:{0}{1}", encodeQuotedPrintable(description), Environment.NewLine);
             }
             if (!string.IsNullOrEmpty(objet))
             {
@@ -112,12 +113,14 @@ namespace bluetooth
             vcalFichier.AppendFormat("PRIORITY:3{0}", Environment.NewLine);
             vcalFichier.AppendFormat("END:VEVENT{0}", Environment.NewLine);
             vcalFichier.AppendFormat("END:VCALENDAR{0}", Environment.NewLine);
-            // As with vCards, the file name comes from the current second, so two events generated
-            // within one second collide.
-            StreamWriter nouveauVCalFichier = new StreamWriter(strPathObjetsTransfert + strMaintenant + ".vcs");
+            // As with vCards, the file name comes from the current second; an event generated
+            // within the same second as an existing file gets a suffix (_1, _2, ...).
+            string strNom = strMaintenant;
+            for (int i = 1; File.Exists(strPathObjetsTransfert + strNom + ".vcs"); i++) strNom = strMaintenant + "_" + i;
+            StreamWriter nouveauVCalFichier = new StreamWriter(strPathObjetsTransfert + strNom + ".vcs");
             nouveauVCalFichier.Write(vcalFichier.ToString());
             nouveauVCalFichier.Close();
-            return strMaintenant + ".vcs";
+            return strNom + ".vcs";
         }
 
         /// <summary>
@@ -160,7 +163,7 @@ namespace bluetooth
                     }
                     else if (line.Contains("DESCRIPTION;ENCODING=QUOTED-PRINTABLE:"))
                     {
-                        this.description = line.Replace("DESCRIPTION;ENCODING=QUOTED-PRINTABLE:", "");
+                        this.description = decodeQuotedPrintable(line.Replace("DESCRIPTION;ENCODING=QUOTED-PRINTABLE:", ""));
                     }
                     else if (line.Contains("SUMMARY:"))
                     {
@@ -181,6 +184,41 @@ namespace bluetooth
         #endregion
 
         #region Méthodes privées
+        /// <summary>
+        /// Quoted-printable des octets UTF-8 du texte : '=', les fins de ligne et tout octet hors
+        /// ASCII imprimable deviennent =XX (une espace finale aussi).
+        /// </summary>
+        private static string encodeQuotedPrintable(string texte)
+        {
+            byte[] octets = Encoding.UTF8.GetBytes(texte);
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < octets.Length; i++)
+            {
+                byte o = octets[i];
+                if ((o > 32 && o < 127 && o != (byte)'=') || (o == 32 && i < octets.Length - 1)) sb.Append((char)o);
+                else sb.AppendFormat("={0:X2}", o);
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Rend le texte d'une valeur quoted-printable (=XX redevient son octet, lu en UTF-8)
+        /// </summary>
+        private static string decodeQuotedPrintable(string valeur)
+        {
+            List<byte> octets = new List<byte>();
+            for (int i = 0; i < valeur.Length; i++)
+            {
+                if (valeur[i] == '=' && i + 2 < valeur.Length && Uri.IsHexDigit(valeur[i + 1]) && Uri.IsHexDigit(valeur[i + 2]))
+                {
+                    octets.Add(Convert.ToByte(valeur.Substring(i + 1, 2), 16));
+                    i += 2;
+                }
+                else octets.AddRange(Encoding.UTF8.GetBytes(valeur[i].ToString()));
+            }
+            return Encoding.UTF8.GetString(octets.ToArray());
+        }
+
         /// <summary>
         /// Produces yyyyMMddTHHmm00 with seconds always 00 and no time-zone conversion, despite the
         /// name. For example, 9:05 gives 90500, which is padded to 090500, and 0:05 gives 500,

@@ -174,22 +174,23 @@ namespace bluetooth
                 sb.AppendFormat("ADR;WORK;PREF:{0};;{1};{2};;{3};{4}{5}", this.casepostale, this.adresse, this.ville, this.npa, this.pays, Environment.NewLine);
             }
 
-            DateTime Maintenant = System.DateTime.Now;
-            // Local time formatted as, for example, 20240315T142530. The same stamp serves as the
-            // REV value and as the file name, so two cards generated within the same second get
-            // the same name and the later one overwrites the earlier.
+            DateTime Maintenant = System.DateTime.UtcNow;
+            // UTC time formatted as, for example, 20240315T142530. The same stamp serves as the
+            // REV value and as the file name; a card generated within the same second as an
+            // existing file gets a suffix (_1, _2, ...) instead of overwriting it.
             string strMaintenant = Maintenant.ToString("yyyyMMdd") + "T" + Maintenant.ToString("HHmmss");
-            // The 'Z' is appended to a local time, not to a UTC conversion.
             sb.AppendFormat("REV:{0}Z{1}", strMaintenant, Environment.NewLine);
             sb.AppendFormat("END:VCARD{0}", Environment.NewLine);
             // The writer is not wrapped in using, so an exception in Write leaves the file open
             // until finalization.
-            StreamWriter nouveauVCardFichier = new StreamWriter(strPathObjetsTransfert + strMaintenant + ".vcf");
+            string strNom = strMaintenant;
+            for (int i = 1; File.Exists(strPathObjetsTransfert + strNom + ".vcf"); i++) strNom = strMaintenant + "_" + i;
+            StreamWriter nouveauVCardFichier = new StreamWriter(strPathObjetsTransfert + strNom + ".vcf");
             nouveauVCardFichier.Write(sb.ToString());
             nouveauVCardFichier.Close();
             // Only the bare file name is returned, not the full path. readVCard expects this form,
             // while updateVCard expects a full path for the old file.
-            return strMaintenant + ".vcf";
+            return strNom + ".vcf";
         }
 
 
