@@ -293,8 +293,9 @@ namespace bluetooth
         {
             try
             {
-                // main_1 is the active text and main_2 the inactive one; the constructor calls
-                // this too, once the status bar exists.
+                // main_1 is the active text and main_2 the inactive one. Raised from init() the
+                // status bar does not exist yet; the constructor calls this again once it does.
+                if (this.toolStripStatus_Activite == null) return;
                 this.toolStripStatus_Activite.Text = this.bluetesweb.wclProximitySender.Active ? this.resmgr.GetString("main_1") : this.resmgr.GetString("main_2");
             }
             catch (Exception ex)
