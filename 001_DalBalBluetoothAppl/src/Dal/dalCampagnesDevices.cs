@@ -566,8 +566,7 @@ namespace DalBalBluetoothAppl.Dal
         }
 
         /// <summary>
-        /// Removes every row. The result is true only when the table held exactly one row, so false
-        /// does not mean that the delete failed.
+        /// Removes every row. The result is true when at least one row was removed.
         /// </summary>
         public static bool deleteAll()
         {
@@ -590,7 +589,7 @@ namespace DalBalBluetoothAppl.Dal
                 SQLiteConn.Open();
 
                 int i = oSqlCmd.ExecuteNonQuery();
-                boResult = i == 1;
+                boResult = i > 0;
 
             }
             catch (Exception ex)
@@ -609,8 +608,8 @@ namespace DalBalBluetoothAppl.Dal
         }
 
         /// <summary>
-        /// Removes the rows whose Status is 'Echec'. The result is true only when exactly one such
-        /// row existed.
+        /// Removes the rows whose Status is 'Echec'. The result is true when at least one such row
+        /// was removed.
         /// </summary>
         public static bool deleteAllEchec()
         {
@@ -635,7 +634,7 @@ namespace DalBalBluetoothAppl.Dal
                 SQLiteConn.Open();
 
                 int i = oSqlCmd.ExecuteNonQuery();
-                boResult = i == 1;
+                boResult = i > 0;
 
             }
             catch (Exception ex)
@@ -654,8 +653,7 @@ namespace DalBalBluetoothAppl.Dal
         }
 
         /// <summary>
-        /// Removes every link of a campaign. The result is true only when exactly one row was
-        /// removed.
+        /// Removes every link of a campaign. The result is true when at least one row was removed.
         /// </summary>
         public static bool deleteByIdCampagne(string strIdCampagne)
         {
@@ -679,7 +677,7 @@ namespace DalBalBluetoothAppl.Dal
                 SQLiteConn.Open();
 
                 int i = oSqlCmd.ExecuteNonQuery();
-                boResult = i == 1;
+                boResult = i > 0;
             }
             catch (Exception ex)
             {
@@ -735,8 +733,7 @@ namespace DalBalBluetoothAppl.Dal
             return boResult;
         }
         /// <summary>
-        /// Removes every link of a device. The result is true only when exactly one row was
-        /// removed.
+        /// Removes every link of a device. The result is true when at least one row was removed.
         /// </summary>
         public static bool deleteByIdDevice(string strIDDevice)
         {
@@ -760,7 +757,7 @@ namespace DalBalBluetoothAppl.Dal
                 SQLiteConn.Open();
 
                 int i = oSqlCmd.ExecuteNonQuery();
-                boResult = i == 1;
+                boResult = i > 0;
             }
             catch (Exception ex)
             {
