@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using bluetooth;
 using DalBalBluetoothAppl.Bal;
@@ -206,9 +208,18 @@ namespace tests
 
                 // Rouvert par « Modifier », le coupon montre son image et se réenregistre tel quel
                 page = Modifier(fenetre, campagne.IDCampagne);
-                Assert.Equal(new Size(150, 200), DossierTravail.Champ<PictureBox>(DossierTravail.Champ<uc_coupons>(page, "contr_coupons"), "pictureBox_resultat").Image.Size);
+                coupon = DossierTravail.Champ<uc_coupons>(page, "contr_coupons");
+                Assert.Equal(new Size(150, 200), DossierTravail.Champ<PictureBox>(coupon, "pictureBox_resultat").Image.Size);
                 Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
                 Assert.Equal("bon.png", Campagnes.getCampagneByIdCampagne(campagne.IDCampagne).Objet);
+
+                // Puis régénéré avec ses couleurs sous un autre nom
+                DossierTravail.Champ<ComboBox>(coupon, "cbColFond").SelectedItem = "Navy";
+                DossierTravail.Champ<ComboBox>(coupon, "cbColTexte").SelectedItem = "White";
+                DossierTravail.Champ<TextBox>(coupon, "txtNomFichier").Text = "bon2";
+                Assert.Empty(DossierTravail.Clic(coupon, "btGenerer_Click"));
+                Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
+                Assert.Equal("bon2.png", Campagnes.getCampagneByIdCampagne(campagne.IDCampagne).Objet);
             }
         }
 
@@ -284,12 +295,30 @@ namespace tests
                 DossierTravail.Champ<ComboBox>(generateur, "cbColTexte").SelectedItem = "White";
                 DossierTravail.Champ<TextBox>(generateur, "txtNomFichier").Text = "bon";
                 Assert.EndsWith("- Un fichier porte déjà ce nom.\n", Assert.Single(DossierTravail.Clic(coupon, "btEnregistrer_Click")));
+                // Une image de fond qui n'est pas une image est refusée à l'aperçu
+                string notes = Path.Combine(dossier.Chemin, "data", "notes.txt");
+                File.WriteAllText(notes, "Pas une image");
+                DossierTravail.Champ<TextBox>(generateur, "txtFichier").Text = notes;
+                DossierTravail.Champ<TextBox>(generateur, "txtNomFichier").Text = "bon2";
+                Assert.EndsWith("- L'image de fond ne peut pas être lue.\n", Assert.Single(DossierTravail.Clic(generateur, "btGenerer_Click")));
 
                 var qr = DossierTravail.Ouvrir<gest_actions>(fenetre, "pbAddQRCode_Click");
                 message = Assert.Single(DossierTravail.Clic(qr, "btEnregistrer_Click"));
                 Assert.Contains("- La description est obligatoire.", message);
                 Assert.Contains("- Choisissez la couleur du code.", message);
                 Assert.Contains("- Le texte à encoder est obligatoire.", message);
+
+                // QR code : une adresse trop longue pour la version 5 est refusée à l'aperçu comme à l'enregistrement
+                DossierTravail.Champ<TextBox>(qr, "txtDescription").Text = "Adresse";
+                var code = DossierTravail.Champ<uc_codebarre>(qr, "contr_codebarre");
+                DossierTravail.Champ<TextBox>(code, "txtEncodeData").Text = "Boulangerie Dupré, rue du Lac 3, 1000 Lausanne, ouverte du lundi au samedi de 7 h à 19 h, le dimanche de 8 h à 12 h";
+                DossierTravail.Champ<ComboBox>(code, "cbColFond").SelectedItem = "White";
+                DossierTravail.Champ<ComboBox>(code, "cbColTexte").SelectedItem = "Black";
+                DossierTravail.Champ<TextBox>(code, "txtNomFichier").Text = "adresse";
+                foreach (string texte in new[] { Assert.Single(DossierTravail.Clic(code, "btGenerer_Click")), Assert.Single(DossierTravail.Clic(qr, "btEnregistrer_Click")) })
+                {
+                    Assert.EndsWith("- Le texte à encoder est trop long pour le QR code.\n", texte);
+                }
 
                 Assert.Empty(Campagnes.getAllCampagnesByFiltre(null, null, null, null));
             }
@@ -369,6 +398,33 @@ namespace tests
                 Assert.Equal(7, jours.Count);
                 Assert.Equal(new[] { "2", "7" }, jours.Where(j => j.Actif).Select(j => j.IDJour).OrderBy(j => j));
                 Assert.Equal("10.05", jours.Single(j => j.IDJour == "7").HeureDebut);
+            }
+        }
+
+        [Fact]
+        public void Sous_une_culture_a_virgule_les_heures_s_enregistrent_avec_un_point_et_se_relisent()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                using (var dossier = new DossierTravail())
+                using (var fenetre = new main())
+                {
+                    fenetre.Show();
+                    string id = Campagne(dossier, "Soldes", true);
+                    // Un lundi déjà enregistré avec la virgule de la culture
+                    JoursCampagnes.deleteByIdCampagne(id);
+                    JoursCampagnes.insert("2", id, "8,3", "18", true);
+                    var page = Modifier(fenetre, id);
+                    Assert.Equal("08:30", DossierTravail.Champ<TextBox>(DossierTravail.Champ<uc_jour>(page, "uc_jour_lundi"), "txtDe").Text);
+                    Assert.Equal(new[] { "La campagne a été enregistrée." }, DossierTravail.Clic(page, "btEnregistrer_Click"));
+                    Assert.Equal("8.3", JoursCampagnes.getJoursCampagnesByIdCampagne(id).Single(j => j.IDJour == "2").HeureDebut);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

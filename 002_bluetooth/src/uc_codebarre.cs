@@ -26,8 +26,8 @@ namespace bluetooth
         {
             this.InitializeComponent();
             this.InitListes();
-            // This constructor does not fill the colour lists. GetFile's colour test therefore
-            // fails, and it returns the campaign's existing file.
+            this.loadColor();
+            // Until the form is complete, GetFile returns the campaign's existing file.
             this.campagne = camp;
             this.putForm();
         }
@@ -113,7 +113,8 @@ namespace bluetooth
         public bool checkForm(bool force)
         {
             this.lis_erreur.Clear();
-            // For an existing campaign without force, nothing is checked and the form passes.
+            // For an existing campaign without force, only the picture and the data to encode are
+            // checked below, as GetFile may still generate from them.
             if ((this.campagne == null) || force)
             {
                 if (this.cbColFond.SelectedIndex < 0)
@@ -135,6 +136,30 @@ namespace bluetooth
                 if (string.IsNullOrEmpty(this.txtEncodeData.Text))
                 {
                     this.lis_erreur.Add(resmgr.GetString("uc_qrcode_5"));
+                }
+            }
+            // genPng draws the picture, so a file that cannot be loaded as an image is refused.
+            if (!string.IsNullOrEmpty(this.txtFichier.Text))
+            {
+                try
+                {
+                    using (Image.FromFile(this.txtFichier.Text)) { }
+                }
+                catch (Exception)
+                {
+                    this.lis_erreur.Add(resmgr.GetString("uc_qrcode_7"));
+                }
+            }
+            // The version is fixed at 5 in genQRCode, so data longer than it holds cannot be encoded.
+            if (!string.IsNullOrEmpty(this.txtEncodeData.Text))
+            {
+                try
+                {
+                    this.genQRCode().Dispose();
+                }
+                catch (Exception)
+                {
+                    this.lis_erreur.Add(resmgr.GetString("uc_qrcode_6"));
                 }
             }
             return (this.lis_erreur.Count == 0);

@@ -35,13 +35,14 @@ namespace bluetooth
         }
 
         /// <summary>
-        /// Colour lists are not filled here, so both colour combos stay empty and GetFile returns
-        /// the campaign's existing image. checkForm(true) reports both colours as missing.
+        /// Until both colours and the file name are chosen, GetFile returns the campaign's existing
+        /// image.
         /// </summary>
         public uc_coupons(objCampagnes camp)
         {
             InitializeComponent();
             InitListes();
+            loadColor();
             this.campagne = camp;
             // Needs campagne to be set first, because putForm reads campagne.Objet.
             putForm();
@@ -91,8 +92,8 @@ namespace bluetooth
         {
             openFileDialog1 = new OpenFileDialog();
 
-            // Any file is accepted here. A file that is not an image fails only when genPng loads
-            // it.
+            // Any file is accepted here. checkForm reports a file that cannot be loaded as an
+            // image.
             openFileDialog1.InitialDirectory = "c:\\";
             openFileDialog1.Filter = "All files (*.*)|*.*";
             openFileDialog1.FilterIndex = 1;
@@ -135,7 +136,8 @@ namespace bluetooth
             // after a failed check.
             lis_erreur.Clear();
 
-            // With a campaign and force false, nothing is checked and the form always passes.
+            // With a campaign and force false, only the picture is checked below, as GetFile may
+            // still generate from it.
             if (this.campagne == null || force)
             {
                 if (this.cbColFond.SelectedIndex < 0)
@@ -149,6 +151,19 @@ namespace bluetooth
                 else if (System.IO.File.Exists(@System.Windows.Forms.Application.StartupPath + @"\data\objets\" + this.txtNomFichier.Text + ".png"))
                     lis_erreur.Add(resmgr.GetString("uc_coupon_4"));
 
+            }
+
+            // genPng draws the picture, so a file that cannot be loaded as an image is refused.
+            if (!string.IsNullOrEmpty(this.txtFichier.Text))
+            {
+                try
+                {
+                    using (Image.FromFile(this.txtFichier.Text)) { }
+                }
+                catch (Exception)
+                {
+                    lis_erreur.Add(resmgr.GetString("uc_coupon_5"));
+                }
             }
 
             return lis_erreur.Count == 0;

@@ -140,13 +140,13 @@ namespace bluetooth
         {
             // Expects "HH:MM", and minutes become hundredths of an hour: "08:30" gives 8 + 30/100
             // = 8.3, stored as "8.3". Text without a colon throws IndexOutOfRangeException, and
-            // non-numeric parts throw FormatException. Parsing and formatting both use the current
-            // culture.
+            // non-numeric parts throw FormatException. Parsing uses the current culture, and the
+            // stored value always has a dot, as putForm expects.
             string[] strSeparateurDe=txtDe.Text.Split(":".ToCharArray());
-            string strHeureDeb=Convert.ToString(Convert.ToDouble(strSeparateurDe[0])+(Convert.ToDouble(strSeparateurDe[1])/100));
+            string strHeureDeb=Convert.ToString(Convert.ToDouble(strSeparateurDe[0])+(Convert.ToDouble(strSeparateurDe[1])/100), System.Globalization.CultureInfo.InvariantCulture);
 
             string[] strSeparateurA = txtA.Text.Split(":".ToCharArray());
-            string strHeureFin = Convert.ToString(Convert.ToDouble(strSeparateurA[0]) + (Convert.ToDouble(strSeparateurA[1]) / 100));
+            string strHeureFin = Convert.ToString(Convert.ToDouble(strSeparateurA[0]) + (Convert.ToDouble(strSeparateurA[1]) / 100), System.Globalization.CultureInfo.InvariantCulture);
             return new DalBalBluetoothAppl.Objet.objJoursCampagnes(null, strID, null, strHeureDeb, strHeureFin, cbJour.Checked);
         }
 
@@ -167,9 +167,10 @@ namespace bluetooth
             string strHeureFin;
 
             // Converts stored hours back to "HH:MM": "8.3" gives "08:30" and "8.05" gives "08:05".
-            if (jour.HeureDebut.IndexOf(".") > -1)
+            // Hours saved under a culture with a decimal comma read the same: "8,3" gives "08:30".
+            if (jour.HeureDebut.IndexOfAny(".,".ToCharArray()) > -1)
             {
-                string[] strTab = jour.HeureDebut.Split(".".ToCharArray());
+                string[] strTab = jour.HeureDebut.Split(".,".ToCharArray());
 
                 if (Convert.ToInt32(strTab[0]) < 10)
                 {
@@ -192,9 +193,9 @@ namespace bluetooth
                     strHeureDeb = jour.HeureDebut + ":00";
                 }
 
-            if (jour.HeureFin.IndexOf(".") > -1)
+            if (jour.HeureFin.IndexOfAny(".,".ToCharArray()) > -1)
             {
-                string[] strTab2 = jour.HeureFin.Split(".".ToCharArray());
+                string[] strTab2 = jour.HeureFin.Split(".,".ToCharArray());
 
                 if (Convert.ToInt32(strTab2[0]) < 10)
                 {
