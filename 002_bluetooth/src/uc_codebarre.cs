@@ -93,8 +93,10 @@ namespace bluetooth
             // an empty string is returned when there is none.
             if ((!string.IsNullOrEmpty(this.txtNomFichier.Text) && ((this.cbColFond.SelectedIndex >= 0) && (this.cbColTexte.SelectedIndex >= 0))) && !string.IsNullOrEmpty(this.txtEncodeData.Text))
             {
-                Image qrcode = this.genPng();
-                qrcode.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.txtNomFichier.Text + ".png"), ImageFormat.Png);
+                using (Image qrcode = this.genPng())
+                {
+                    qrcode.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.txtNomFichier.Text + ".png"), ImageFormat.Png);
+                }
                 return (this.txtNomFichier.Text + ".png");
             }
             if (this.campagne != null)
@@ -188,14 +190,25 @@ namespace bluetooth
             objGraphics.Clear(colFond);
             if (!string.IsNullOrEmpty(this.txtFichier.Text))
             {
-                objGraphics.DrawImage(Image.FromFile(this.txtFichier.Text), 0, 0, redimX, redimY);
+                using (Image fond = Image.FromFile(this.txtFichier.Text))
+                {
+                    objGraphics.DrawImage(fond, 0, 0, redimX, redimY);
+                }
             }
-            objGraphics.DrawImage(this.genQRCode(), (redimX - coteQrCode) / 2, redimY - coteQrCode - (redimX - coteQrCode) / 2, coteQrCode, coteQrCode);
+            using (Image qrcode = this.genQRCode())
+            {
+                objGraphics.DrawImage(qrcode, (redimX - coteQrCode) / 2, redimY - coteQrCode - (redimX - coteQrCode) / 2, coteQrCode, coteQrCode);
+            }
             stringFormat.LineAlignment = StringAlignment.Center;
             stringFormat.Alignment = StringAlignment.Center;
-            objGraphics.DrawString(this.txtContenu.Text, objFont, new SolidBrush(colTexte), e, stringFormat);
+            using (Brush brush = new SolidBrush(colTexte))
+            {
+                objGraphics.DrawString(this.txtContenu.Text, objFont, brush, e, stringFormat);
+            }
             objGraphics.Flush();
             objGraphics.Dispose();
+            objFont.Dispose();
+            stringFormat.Dispose();
             return objBitmap;
         }
 
@@ -204,7 +217,12 @@ namespace bluetooth
             if (this.checkForm(true))
             {
                 Bitmap map = this.genPng();
+                Image ancienne = this.pictureBox_resultat.Image;
                 this.pictureBox_resultat.Image = map;
+                if (ancienne != null)
+                {
+                    ancienne.Dispose();
+                }
             }
             else
             {
@@ -289,6 +307,8 @@ namespace bluetooth
                 gObj.DrawString(col, objFont, Brushes.Black, (float) rect.X, (float) rect.Top);
                 // The swatch starts 110 px in, to the right of the colour name.
                 gObj.FillRectangle(brush, rect.X + 110, rect.Y + 5, rect.Width - 10, rect.Height - 10);
+                objFont.Dispose();
+                brush.Dispose();
             }
         }
     }

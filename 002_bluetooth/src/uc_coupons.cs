@@ -111,10 +111,10 @@ namespace bluetooth
             // That check is left to checkForm.
             if (!string.IsNullOrEmpty(txtNomFichier.Text) && cbColFond.SelectedIndex >= 0 && cbColTexte.SelectedIndex >= 0)
             {
-                Image img = genPng();
                 // This folder path is also built in checkForm and putForm, so all three must stay
                 // the same.
-                img.Save(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "data", "objets", txtNomFichier.Text + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                using (Image img = genPng())
+                    img.Save(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "data", "objets", txtNomFichier.Text + ".png"), System.Drawing.Imaging.ImageFormat.Png);
                 return txtNomFichier.Text + ".png";
             }
             else if (this.campagne != null)
@@ -188,7 +188,8 @@ namespace bluetooth
             // Drawn after Clear, so transparent parts of the picture show the background colour.
             // The picture is stretched to X by Y.
             if (!string.IsNullOrEmpty(this.txtFichier.Text))
-                g.DrawImage(Image.FromFile(this.txtFichier.Text), 0, 0, X, Y);
+                using (Image fond = Image.FromFile(this.txtFichier.Text))
+                    g.DrawImage(fond, 0, 0, X, Y);
 
             // Radio names give the row first (H, C, B) and then the column (G, C, D).
             // LineAlignment sets the vertical place and Alignment the horizontal one. rbCC starts
@@ -208,9 +209,12 @@ namespace bluetooth
                 format.Alignment = StringAlignment.Far;
 
 
-            g.DrawString(this.txtContenu.Text, f, new SolidBrush(color), rectf, format);
+            using (Brush b = new SolidBrush(color))
+                g.DrawString(this.txtContenu.Text, f, b, rectf, format);
             g.Flush();
             g.Dispose();
+            f.Dispose();
+            format.Dispose();
 
             // The caller owns the bitmap and must dispose it.
             return bmp;
@@ -225,7 +229,10 @@ namespace bluetooth
             if (this.checkForm(true))
             {
                 Bitmap bmp = genPng();
+                Image ancienne = this.pictureBox_resultat.Image;
                 this.pictureBox_resultat.Image = bmp;
+                if (ancienne != null)
+                    ancienne.Dispose();
             }
             else
                 printMsg.printMessageErreurForm(lis_erreur);
@@ -296,6 +303,8 @@ namespace bluetooth
                 // The colour swatch starts 110 px in, to the right of the name, and is inset 5 px
                 // from the top and bottom.
                 g.FillRectangle(b, rec.X + 110, rec.Y + 5, rec.Width - 10, rec.Height - 10);
+                f.Dispose();
+                b.Dispose();
             }
         }
 

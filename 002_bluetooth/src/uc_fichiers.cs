@@ -107,7 +107,7 @@ namespace bluetooth
                 return true;
             }
             if (
-                !string.IsNullOrEmpty(openFileDialog1.FileName)
+                !string.IsNullOrEmpty(txtFichier.Text)
                 )
             {
                 return true;

@@ -103,7 +103,7 @@ namespace bluetooth
                 // "logo_1.png", then "logo_2.png", and so on.
                 while (System.IO.File.Exists(img_path + nom_fichier))
                 {
-                    nom_fichier = fich.Name.Replace(fich.Extension, "") + "_" + i + fich.Extension;
+                    nom_fichier = System.IO.Path.GetFileNameWithoutExtension(fich.Name) + "_" + i + fich.Extension;
                     i++;
                 }
 
@@ -122,9 +122,11 @@ namespace bluetooth
                         // Resizes the copy in data\objets and saves it under the same name; the
                         // user's source file is never changed.
                         byte[] resize = bluetooth.Resize.ResizeImageFile(img_path + nom_fichier, Convert.ToInt32(newDim));
-                        System.IO.MemoryStream memStream = new System.IO.MemoryStream(resize);
-                        Image ImgResized = Image.FromStream(memStream);
-                        ImgResized.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", nom_fichier));
+                        using (System.IO.MemoryStream memStream = new System.IO.MemoryStream(resize))
+                        using (Image ImgResized = Image.FromStream(memStream))
+                        {
+                            ImgResized.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", nom_fichier));
+                        }
                     }
 
                 }
@@ -162,7 +164,7 @@ namespace bluetooth
             if (this.campagne == null || string.IsNullOrEmpty(this.campagne.Objet))
             {
                 // A file is required only when the campaign has none yet.
-                if (string.IsNullOrEmpty(this.openFileDialog1.FileName) || this.cbRedim.SelectedIndex < 0)
+                if (string.IsNullOrEmpty(this.txtImage.Text) || this.cbRedim.SelectedIndex < 0)
                 {
                     lis_erreur.Add(resmgr.GetString("uc_image_1"));
                     return false;
