@@ -26,8 +26,8 @@ namespace bluetooth
         {
             this.InitializeComponent();
             this.InitListes();
-            // This constructor does not fill the colour lists. GetFile's colour test therefore
-            // fails, and it returns the campaign's existing file.
+            this.loadColor();
+            // Until the form is complete, GetFile returns the campaign's existing file.
             this.campagne = camp;
             this.putForm();
         }
@@ -93,8 +93,10 @@ namespace bluetooth
             // an empty string is returned when there is none.
             if ((!string.IsNullOrEmpty(this.txtNomFichier.Text) && ((this.cbColFond.SelectedIndex >= 0) && (this.cbColTexte.SelectedIndex >= 0))) && !string.IsNullOrEmpty(this.txtEncodeData.Text))
             {
-                Image qrcode = this.genPng();
-                qrcode.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.txtNomFichier.Text + ".png"), ImageFormat.Png);
+                using (Image qrcode = this.genPng())
+                {
+                    qrcode.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.txtNomFichier.Text + ".png"), ImageFormat.Png);
+                }
                 return (this.txtNomFichier.Text + ".png");
             }
             if (this.campagne != null)
@@ -113,7 +115,8 @@ namespace bluetooth
         public bool checkForm(bool force)
         {
             this.lis_erreur.Clear();
-            // For an existing campaign without force, nothing is checked and the form passes.
+            // For an existing campaign without force, only the picture and the data to encode are
+            // checked below, as GetFile may still generate from them.
             if ((this.campagne == null) || force)
             {
                 if (this.cbColFond.SelectedIndex < 0)
@@ -135,6 +138,30 @@ namespace bluetooth
                 if (string.IsNullOrEmpty(this.txtEncodeData.Text))
                 {
                     this.lis_erreur.Add(resmgr.GetString("uc_qrcode_5"));
+                }
+            }
+            // genPng draws the picture, so a file that cannot be loaded as an image is refused.
+            if (!string.IsNullOrEmpty(this.txtFichier.Text))
+            {
+                try
+                {
+                    using (Image.FromFile(this.txtFichier.Text)) { }
+                }
+                catch (Exception)
+                {
+                    this.lis_erreur.Add(resmgr.GetString("uc_qrcode_7"));
+                }
+            }
+            // The version is fixed at 5 in genQRCode, so data longer than it holds cannot be encoded.
+            if (!string.IsNullOrEmpty(this.txtEncodeData.Text))
+            {
+                try
+                {
+                    this.genQRCode().Dispose();
+                }
+                catch (Exception)
+                {
+                    this.lis_erreur.Add(resmgr.GetString("uc_qrcode_6"));
                 }
             }
             return (this.lis_erreur.Count == 0);
@@ -163,14 +190,25 @@ namespace bluetooth
             objGraphics.Clear(colFond);
             if (!string.IsNullOrEmpty(this.txtFichier.Text))
             {
-                objGraphics.DrawImage(Image.FromFile(this.txtFichier.Text), 0, 0, redimX, redimY);
+                using (Image fond = Image.FromFile(this.txtFichier.Text))
+                {
+                    objGraphics.DrawImage(fond, 0, 0, redimX, redimY);
+                }
             }
-            objGraphics.DrawImage(this.genQRCode(), (redimX - coteQrCode) / 2, redimY - coteQrCode - (redimX - coteQrCode) / 2, coteQrCode, coteQrCode);
+            using (Image qrcode = this.genQRCode())
+            {
+                objGraphics.DrawImage(qrcode, (redimX - coteQrCode) / 2, redimY - coteQrCode - (redimX - coteQrCode) / 2, coteQrCode, coteQrCode);
+            }
             stringFormat.LineAlignment = StringAlignment.Center;
             stringFormat.Alignment = StringAlignment.Center;
-            objGraphics.DrawString(this.txtContenu.Text, objFont, new SolidBrush(colTexte), e, stringFormat);
+            using (Brush brush = new SolidBrush(colTexte))
+            {
+                objGraphics.DrawString(this.txtContenu.Text, objFont, brush, e, stringFormat);
+            }
             objGraphics.Flush();
             objGraphics.Dispose();
+            objFont.Dispose();
+            stringFormat.Dispose();
             return objBitmap;
         }
 
@@ -179,7 +217,12 @@ namespace bluetooth
             if (this.checkForm(true))
             {
                 Bitmap map = this.genPng();
+                Image ancienne = this.pictureBox_resultat.Image;
                 this.pictureBox_resultat.Image = map;
+                if (ancienne != null)
+                {
+                    ancienne.Dispose();
+                }
             }
             else
             {
@@ -264,6 +307,8 @@ namespace bluetooth
                 gObj.DrawString(col, objFont, Brushes.Black, (float) rect.X, (float) rect.Top);
                 // The swatch starts 110 px in, to the right of the colour name.
                 gObj.FillRectangle(brush, rect.X + 110, rect.Y + 5, rect.Width - 10, rect.Height - 10);
+                objFont.Dispose();
+                brush.Dispose();
             }
         }
     }

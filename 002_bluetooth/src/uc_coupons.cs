@@ -35,13 +35,14 @@ namespace bluetooth
         }
 
         /// <summary>
-        /// Colour lists are not filled here, so both colour combos stay empty and GetFile returns
-        /// the campaign's existing image. checkForm(true) reports both colours as missing.
+        /// Until both colours and the file name are chosen, GetFile returns the campaign's existing
+        /// image.
         /// </summary>
         public uc_coupons(objCampagnes camp)
         {
             InitializeComponent();
             InitListes();
+            loadColor();
             this.campagne = camp;
             // Needs campagne to be set first, because putForm reads campagne.Objet.
             putForm();
@@ -91,8 +92,8 @@ namespace bluetooth
         {
             openFileDialog1 = new OpenFileDialog();
 
-            // Any file is accepted here. A file that is not an image fails only when genPng loads
-            // it.
+            // Any file is accepted here. checkForm reports a file that cannot be loaded as an
+            // image.
             openFileDialog1.InitialDirectory = "c:\\";
             openFileDialog1.Filter = "All files (*.*)|*.*";
             openFileDialog1.FilterIndex = 1;
@@ -110,10 +111,10 @@ namespace bluetooth
             // That check is left to checkForm.
             if (!string.IsNullOrEmpty(txtNomFichier.Text) && cbColFond.SelectedIndex >= 0 && cbColTexte.SelectedIndex >= 0)
             {
-                Image img = genPng();
                 // This folder path is also built in checkForm and putForm, so all three must stay
                 // the same.
-                img.Save(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "data", "objets", txtNomFichier.Text + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                using (Image img = genPng())
+                    img.Save(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "data", "objets", txtNomFichier.Text + ".png"), System.Drawing.Imaging.ImageFormat.Png);
                 return txtNomFichier.Text + ".png";
             }
             else if (this.campagne != null)
@@ -135,7 +136,8 @@ namespace bluetooth
             // after a failed check.
             lis_erreur.Clear();
 
-            // With a campaign and force false, nothing is checked and the form always passes.
+            // With a campaign and force false, only the picture is checked below, as GetFile may
+            // still generate from it.
             if (this.campagne == null || force)
             {
                 if (this.cbColFond.SelectedIndex < 0)
@@ -149,6 +151,19 @@ namespace bluetooth
                 else if (System.IO.File.Exists(@System.Windows.Forms.Application.StartupPath + @"\data\objets\" + this.txtNomFichier.Text + ".png"))
                     lis_erreur.Add(resmgr.GetString("uc_coupon_4"));
 
+            }
+
+            // genPng draws the picture, so a file that cannot be loaded as an image is refused.
+            if (!string.IsNullOrEmpty(this.txtFichier.Text))
+            {
+                try
+                {
+                    using (Image.FromFile(this.txtFichier.Text)) { }
+                }
+                catch (Exception)
+                {
+                    lis_erreur.Add(resmgr.GetString("uc_coupon_5"));
+                }
             }
 
             return lis_erreur.Count == 0;
@@ -173,7 +188,8 @@ namespace bluetooth
             // Drawn after Clear, so transparent parts of the picture show the background colour.
             // The picture is stretched to X by Y.
             if (!string.IsNullOrEmpty(this.txtFichier.Text))
-                g.DrawImage(Image.FromFile(this.txtFichier.Text), 0, 0, X, Y);
+                using (Image fond = Image.FromFile(this.txtFichier.Text))
+                    g.DrawImage(fond, 0, 0, X, Y);
 
             // Radio names give the row first (H, C, B) and then the column (G, C, D).
             // LineAlignment sets the vertical place and Alignment the horizontal one. rbCC starts
@@ -193,9 +209,12 @@ namespace bluetooth
                 format.Alignment = StringAlignment.Far;
 
 
-            g.DrawString(this.txtContenu.Text, f, new SolidBrush(color), rectf, format);
+            using (Brush b = new SolidBrush(color))
+                g.DrawString(this.txtContenu.Text, f, b, rectf, format);
             g.Flush();
             g.Dispose();
+            f.Dispose();
+            format.Dispose();
 
             // The caller owns the bitmap and must dispose it.
             return bmp;
@@ -210,7 +229,10 @@ namespace bluetooth
             if (this.checkForm(true))
             {
                 Bitmap bmp = genPng();
+                Image ancienne = this.pictureBox_resultat.Image;
                 this.pictureBox_resultat.Image = bmp;
+                if (ancienne != null)
+                    ancienne.Dispose();
             }
             else
                 printMsg.printMessageErreurForm(lis_erreur);
@@ -281,6 +303,8 @@ namespace bluetooth
                 // The colour swatch starts 110 px in, to the right of the name, and is inset 5 px
                 // from the top and bottom.
                 g.FillRectangle(b, rec.X + 110, rec.Y + 5, rec.Width - 10, rec.Height - 10);
+                f.Dispose();
+                b.Dispose();
             }
         }
 
