@@ -777,12 +777,9 @@ namespace bluetooth
                     if (!string.IsNullOrEmpty(idCampagne) && idCampagne != "-1" && idCampagne != "0")
                     {
                         //Supression des jours de la campagne avant insert
-                        if (!string.IsNullOrEmpty(idCampagne))
-                        {
-                            // Existing day rows are removed first, so the seven inserted below
-                            // replace them rather than adding to them.
-                            JoursCampagnes.deleteByIdCampagne(idCampagne);
-                        }
+                        // Existing day rows are removed first, so the seven inserted below
+                        // replace them rather than adding to them.
+                        JoursCampagnes.deleteByIdCampagne(idCampagne);
 
                         var lisJours = GetJours();
 
