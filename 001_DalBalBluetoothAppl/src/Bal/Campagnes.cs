@@ -52,8 +52,7 @@ namespace DalBalBluetoothAppl.Bal
             try
             {
                 // Variables
-                System.Data.DataSet ds = new System.Data.DataSet();
-                ds = dalCampagnes.getAllCampagnesActives();
+                System.Data.DataSet ds = dalCampagnes.getAllCampagnesActives();
 
                 // When the data call failed, the DataSet has no tables. Tables[0] then throws, the
                 // catch below logs it, and the method returns an empty list.
@@ -91,8 +90,7 @@ namespace DalBalBluetoothAppl.Bal
             try
             {
                 // Variables
-                System.Data.DataSet ds = new System.Data.DataSet();
-                ds = dalCampagnes.getCampagneByIdCampagne(strIdCampagne);
+                System.Data.DataSet ds = dalCampagnes.getCampagneByIdCampagne(strIdCampagne);
 
                 // Only the first row is used. The result is null when no row matches or when the
                 // call failed.
@@ -132,8 +130,7 @@ namespace DalBalBluetoothAppl.Bal
             try
             {
                 // Variables
-                System.Data.DataSet ds = new System.Data.DataSet();
-                ds = dalCampagnes.getCampagnesByDate(strDate);
+                System.Data.DataSet ds = dalCampagnes.getCampagnesByDate(strDate);
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
@@ -173,8 +170,7 @@ namespace DalBalBluetoothAppl.Bal
             try
             {
                 // Variables
-                System.Data.DataSet ds = new System.Data.DataSet();
-                ds = dalCampagnes.getAllCampagnesByFiltre(strType, strDate, strActif, strSort);
+                System.Data.DataSet ds = dalCampagnes.getAllCampagnesByFiltre(strType, strDate, strActif, strSort);
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
@@ -208,8 +204,7 @@ namespace DalBalBluetoothAppl.Bal
             try
             {
                 // Variables
-                System.Data.DataSet ds = new System.Data.DataSet();
-                ds = dalCampagnes.getAllTypeCampagnes();
+                System.Data.DataSet ds = dalCampagnes.getAllTypeCampagnes();
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
