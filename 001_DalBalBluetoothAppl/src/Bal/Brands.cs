@@ -21,7 +21,7 @@ namespace DalBalBluetoothAppl.Bal {
                 }
             }
             catch (Exception ex) {
-                 Log.ExceptionLoggerWithSmtp.Error("Brands.GetBrandByMacAdresse {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                 Log.ExceptionLoggerWithSmtp.Error("Brands.GetBrandByMacAdresse {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return objBrand;
         }
@@ -39,7 +39,7 @@ namespace DalBalBluetoothAppl.Bal {
                 }
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("Brands.GetBrandByIdBrand {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Log.ExceptionLoggerWithSmtp.Error("Brands.GetBrandByIdBrand {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return objBrand;
         }
@@ -52,7 +52,7 @@ namespace DalBalBluetoothAppl.Bal {
                 objBrand = new DalBalBluetoothAppl.Objet.objBrands(dr["IDBrand"].ToString(), dr["MacAdresse"].ToString(), dr["Brand"].ToString());
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("Brands.genTuple {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Log.ExceptionLoggerWithSmtp.Error("Brands.genTuple {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return objBrand;
         }

@@ -19,7 +19,7 @@ namespace DalBalBluetoothAppl.Bal {
                 }
             }
             catch (Exception ex) {
-                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.objJoursCampagnes {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.objJoursCampagnes {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return objListeJoursCampagnes;
         }
@@ -35,7 +35,7 @@ namespace DalBalBluetoothAppl.Bal {
 
             }
             catch (Exception ex) {
-                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.insert {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.insert {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return retour;
         }
@@ -53,7 +53,7 @@ namespace DalBalBluetoothAppl.Bal {
 
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.insert {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.insert {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return retour;
         }
@@ -65,7 +65,7 @@ namespace DalBalBluetoothAppl.Bal {
                 retour = DalBalBluetoothAppl.Dal.dalJoursCampagnes.deleteByIdCampagne(strIDCampagne);
             }
             catch (Exception ex) {
-                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.deleteByIdCampagne {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.deleteByIdCampagne {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return retour;
         }
@@ -81,7 +81,7 @@ namespace DalBalBluetoothAppl.Bal {
                 retour = DalBalBluetoothAppl.Dal.dalJoursCampagnes.deleteByIdCampagne(obj.IDCampagne);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.deleteByIdCampagne {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.deleteByIdCampagne {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return retour;
         }
@@ -102,7 +102,7 @@ namespace DalBalBluetoothAppl.Bal {
                 );
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.genTuple {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.genTuple {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return objJoursCampagnes;
         }

@@ -38,7 +38,7 @@ namespace DalBalBluetoothAppl.Bal {
                 objListeTypesCampagnes.Add(new DalBalBluetoothAppl.Objet.objCombobox(TypesCampagnes.typeQRCode, TypesCampagnes.typeQRCode));
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("TypesCampagnes.getAllType {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Log.ExceptionLoggerWithSmtp.Error("TypesCampagnes.getAllType {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return objListeTypesCampagnes;
         }

@@ -34,7 +34,7 @@ namespace DalBalBluetoothAppl.Dal {
             catch (Exception ex) {
                 // The query text is logged with the error so the failing statement can be read
                 // from the log alongside the assembly version.
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getAllDevices {0} - Version {1} - Query {2}", ex.Message.ToString(),System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(),strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getAllDevices {0} - Version {1} - Query {2}", ex.Message,System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(),strQuery);
             }
             finally {
                 cxn.Close();
@@ -66,7 +66,7 @@ namespace DalBalBluetoothAppl.Dal {
                 dataAdapter.Fill(ds);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDeviceByID {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDeviceByID {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -98,7 +98,7 @@ namespace DalBalBluetoothAppl.Dal {
                 dataAdapter.Fill(ds);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDeviceByIDBrand {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDeviceByIDBrand {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -128,7 +128,7 @@ namespace DalBalBluetoothAppl.Dal {
                 dataAdapter.Fill(ds);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getAllConstructeurDevices {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getAllConstructeurDevices {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -158,7 +158,7 @@ namespace DalBalBluetoothAppl.Dal {
                 dataAdapter.Fill(ds);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getAllTypeDevices {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getAllTypeDevices {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -216,7 +216,7 @@ namespace DalBalBluetoothAppl.Dal {
                 dataAdapter.Fill(ds);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDevicesByFiltre {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDevicesByFiltre {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -276,7 +276,7 @@ namespace DalBalBluetoothAppl.Dal {
                 dataAdapter.Fill(ds);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDeviceByAdresse {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.getDeviceByAdresse {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -319,7 +319,7 @@ namespace DalBalBluetoothAppl.Dal {
                 retour = (nbRowsUpdated == 1);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.insert {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.insert {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -361,7 +361,7 @@ namespace DalBalBluetoothAppl.Dal {
                 retour = (nbRowsUpdated == 1);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.update {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.update {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -393,7 +393,7 @@ namespace DalBalBluetoothAppl.Dal {
                 }
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.deleteAll {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.deleteAll {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();
@@ -419,7 +419,7 @@ namespace DalBalBluetoothAppl.Dal {
                 retour = (nbRowsUpdated == 1);
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("dalDevices.delete {0} - Version {1} - Query {2}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
+                Log.ExceptionLoggerWithSmtp.Error("dalDevices.delete {0} - Version {1} - Query {2}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(), strQuery);
             }
             finally {
                 cxn.Close();

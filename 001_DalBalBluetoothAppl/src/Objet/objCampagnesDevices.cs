@@ -26,7 +26,7 @@ namespace DalBalBluetoothAppl.Objet {
                 this.fk_type = strFkType;
             }
             catch (Exception ex) {
-                Log.ExceptionLoggerWithSmtp.Error("objCampagnesDevices {0} - Version {1}", ex.Message.ToString(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Log.ExceptionLoggerWithSmtp.Error("objCampagnesDevices {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
 
         }
