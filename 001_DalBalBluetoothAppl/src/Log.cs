@@ -24,11 +24,11 @@ namespace DalBalBluetoothAppl
                 fileTarget.FileName = "${basedir}/data/logs/${level}.log";
                 fileTarget.Layout = "${longdate} ${callsite} ${level} ${message} ${exception}";
 
-                // Step 4. Define rules
+                // Define rules
                 LoggingRule rule = new LoggingRule("*", LogLevel.Debug, fileTarget);
                 config.LoggingRules.Add(rule);
 
-                // Step 5. Activate the configuration
+                // Activate the configuration
                 LogManager.Configuration = config;
 
                 // The rules match every logger name, so the name this returns does not affect
@@ -58,7 +58,7 @@ namespace DalBalBluetoothAppl
                 mailtarget.SmtpAuthentication = SmtpAuthenticationMode.Basic;
                 mailtarget.Layout = "${longdate} ${callsite} ${level} ${message} ${exception}";
 
-                // Step 4. Define rules
+                // Define rules
                 LoggingRule rule1 = new LoggingRule("*", LogLevel.Error, fileTarget);
                 config.LoggingRules.Add(rule1);
                 // The same Error threshold applies to mail, so each logged error is both written
@@ -66,7 +66,7 @@ namespace DalBalBluetoothAppl
                 LoggingRule rule2 = new LoggingRule("*", LogLevel.Error, mailtarget);
                 config.LoggingRules.Add(rule2);
 
-                // Step 5. Activate the configuration
+                // Activate the configuration
                 LogManager.Configuration = config;
 
                 return LogManager.GetCurrentClassLogger();

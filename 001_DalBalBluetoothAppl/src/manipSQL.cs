@@ -32,7 +32,7 @@ namespace DalBalBluetoothAppl
 
         #endregion
 
-        public static string getConnexionString() //OK
+        public static string getConnexionString()
         {
             try
             {
@@ -68,7 +68,7 @@ namespace DalBalBluetoothAppl
 
         #endregion
 
-        public static void addWhereEgal(ref string strWhere, string name, string value) //OK
+        public static void addWhereEgal(ref string strWhere, string name, string value)
         {
             try
             {
@@ -111,7 +111,7 @@ namespace DalBalBluetoothAppl
 
         #endregion
 
-        public static void addWhereEgalNum(ref string strWhere, string name, string value) //OK
+        public static void addWhereEgalNum(ref string strWhere, string name, string value)
         {
             try
             {
@@ -149,7 +149,7 @@ namespace DalBalBluetoothAppl
         /// <param name="value">value</param>
 
         #endregion
-        public static void addWhereInf(ref string strWhere, string name, string value) //OK
+        public static void addWhereInf(ref string strWhere, string name, string value)
         {
             try
             {
@@ -187,7 +187,7 @@ namespace DalBalBluetoothAppl
         /// <param name="value">value</param>
 
         #endregion
-        public static void addWhereSup(ref string strWhere, string name, string value) //OK
+        public static void addWhereSup(ref string strWhere, string name, string value)
         {
             try
             {
@@ -225,7 +225,7 @@ namespace DalBalBluetoothAppl
         /// <param name="value">value</param>
 
         #endregion
-        public static void addWhereLike(ref string strWhere, string name, string value) //OK
+        public static void addWhereLike(ref string strWhere, string name, string value)
         {
             try
             {
@@ -264,7 +264,7 @@ namespace DalBalBluetoothAppl
 
         #endregion
 
-         public static void addWhereBool(ref string strWhere, string name, bool value) //OK
+         public static void addWhereBool(ref string strWhere, string name, bool value)
         {
             try
             {
@@ -359,7 +359,7 @@ namespace DalBalBluetoothAppl
         /// <returns>un string</returns>
 
         #endregion
-        public static string returnFormatSql(string chaine) //OK
+        public static string returnFormatSql(string chaine)
         {
             try
             {
@@ -389,7 +389,7 @@ namespace DalBalBluetoothAppl
         /// <returns>un string</returns>
 
         #endregion
-        public static string secureFormatSql(string chaine) //OK
+        public static string secureFormatSql(string chaine)
         {
             try
             {
@@ -421,7 +421,7 @@ namespace DalBalBluetoothAppl
         /// <returns>un string</returns>
 
         #endregion
-        public static string formatBool(bool valeur) //OK
+        public static string formatBool(bool valeur)
         {
             try
             {

@@ -45,7 +45,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static List<objCampagnes> GetCampagnesActives() //OK
+        public static List<objCampagnes> GetCampagnesActives()
         {
             List<objCampagnes> list = new List<objCampagnes>();
 
@@ -83,7 +83,7 @@ namespace DalBalBluetoothAppl.Bal
         /// <returns>un objet objCampagnes</returns>
 
         #endregion
-        public static objCampagnes getCampagneByIdCampagne(string strIdCampagne) //OK
+        public static objCampagnes getCampagneByIdCampagne(string strIdCampagne)
         {
             objCampagnes obj = null;
 
@@ -121,7 +121,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static List<objCampagnes> getCampagnesByDate(string strDate) //OK
+        public static List<objCampagnes> getCampagnesByDate(string strDate)
         {
             //Date : YYYY-MM-DD
 
@@ -161,7 +161,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static List<objCampagnes> getAllCampagnesByFiltre(string strType, string strDate, string strActif, string strSort) //OK
+        public static List<objCampagnes> getAllCampagnesByFiltre(string strType, string strDate, string strActif, string strSort)
         {
             //Date : YYYY-MM-DD
 
@@ -197,7 +197,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static List<string> getAllTypeCampagnes() //OK
+        public static List<string> getAllTypeCampagnes()
         {
             List<string> list = new List<string>();
 
@@ -244,7 +244,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static string insert(objCampagnes obj) //OK
+        public static string insert(objCampagnes obj)
         {
             string val = "";
             try
@@ -277,7 +277,7 @@ namespace DalBalBluetoothAppl.Bal
         /// <param name="strIdCampagnePere">IdCampagne de la campagne parente</param>
         /// <returns>un string</returns>
         #endregion
-        public static string insert(string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere) //OK
+        public static string insert(string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere)
         {
             string val = "";
             try
@@ -316,7 +316,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static bool update(objCampagnes obj) //OK
+        public static bool update(objCampagnes obj)
         {
             bool val = false;
             try
@@ -349,7 +349,7 @@ namespace DalBalBluetoothAppl.Bal
         /// <param name="strIdCampagnePere">IdCampagne de la campagne parente</param>
         /// <returns>un booleen</returns>
         #endregion
-        public static bool update(string strId, string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere) //OK
+        public static bool update(string strId, string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere)
         {
             bool val = false;
             try
@@ -385,7 +385,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static bool desactiveAllCampagne() //OK
+        public static bool desactiveAllCampagne()
         {
             bool val = false;
             try
@@ -421,7 +421,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static bool delete(objCampagnes obj) //OK
+        public static bool delete(objCampagnes obj)
         {
             // A null obj throws when IDCampagne is read. The catch logs it and the method returns
             // false without deleting anything.
@@ -456,7 +456,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        public static bool delete(string strId) //OK
+        public static bool delete(string strId)
         {
             bool val = false;
             try
@@ -485,7 +485,7 @@ namespace DalBalBluetoothAppl.Bal
 
         #endregion
 
-        private static void deleteForgeinKey(string strId) //OK
+        private static void deleteForgeinKey(string strId)
         {
             try
             {

@@ -48,7 +48,7 @@ namespace DalBalBluetoothAppl.Dal
 
         #endregion
 
-        public static DataSet getAllCampagnesActives() //OK
+        public static DataSet getAllCampagnesActives()
         {
             DataSet ds = new DataSet();
             SQLiteConnection conn = new SQLiteConnection();
@@ -101,7 +101,7 @@ namespace DalBalBluetoothAppl.Dal
 
         #endregion
 
-        public static DataSet getCampagneByIdCampagne(string strIdCampagne) //OK
+        public static DataSet getCampagneByIdCampagne(string strIdCampagne)
         {
             DataSet ds = new DataSet();
             SQLiteConnection conn = new SQLiteConnection();
@@ -150,7 +150,7 @@ namespace DalBalBluetoothAppl.Dal
 
         #endregion
 
-        public static DataSet getCampagnesByDate(string strDate) //OK
+        public static DataSet getCampagnesByDate(string strDate)
         {
             //Date : YYYY-MM-DD
 
@@ -203,7 +203,7 @@ namespace DalBalBluetoothAppl.Dal
 
         #endregion
 
-        public static DataSet getAllCampagnesByFiltre(string strType, string strDate, string strActif, string strSort) //OK
+        public static DataSet getAllCampagnesByFiltre(string strType, string strDate, string strActif, string strSort)
         {
             //Date : YYYY-MM-DD
 
@@ -282,7 +282,7 @@ namespace DalBalBluetoothAppl.Dal
 
         #endregion
 
-        public static DataSet getAllTypeCampagnes() //OK
+        public static DataSet getAllTypeCampagnes()
         {
             DataSet ds = new DataSet();
             SQLiteConnection conn = new SQLiteConnection();
@@ -347,7 +347,7 @@ namespace DalBalBluetoothAppl.Dal
         /// <returns>un string</returns>
 
         #endregion
-        public static string insert(string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere) //OK
+        public static string insert(string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere)
         {
             SQLiteConnection conn = new SQLiteConnection();
             string strInserted = "";
@@ -436,7 +436,7 @@ namespace DalBalBluetoothAppl.Dal
         /// <returns>un booleen</returns>
         #endregion
 
-        public static bool update(string strId, string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere) //OK
+        public static bool update(string strId, string stDescription, string strType, bool boActif, string strObjet, string strModule, bool boDoitRecevoirLePere, string strIdCampagnePere)
         {
             SQLiteConnection conn = new SQLiteConnection();
             bool boUpdate = false;
@@ -507,7 +507,7 @@ namespace DalBalBluetoothAppl.Dal
 
         #endregion
 
-        public static bool desactiveAllCampagne() //OK
+        public static bool desactiveAllCampagne()
         {
             SQLiteConnection conn = new SQLiteConnection();
             bool boUpdate = false;
@@ -565,7 +565,7 @@ namespace DalBalBluetoothAppl.Dal
 
         #endregion
 
-        public static bool delete(string strId) //OK
+        public static bool delete(string strId)
         {
             SQLiteConnection conn = new SQLiteConnection();
             bool boDelete = false;
