@@ -445,26 +445,26 @@ namespace DalBalBluetoothAppl
         /// DESCRIPTIF : Fonction permettant de vérifier si un chiffre est actif sur un code binaire
         /// #########################################################################################################
         /// </summary>
-        /// <param name="strParam">Un chiffre</param>
+        /// <param name="iParam">Un chiffre</param>
         /// <param name="strValue">Code binnaire</param>
         /// <returns>un booleen</returns>
 
         #endregion
 
-        public static bool checkIsActiveBin(int strParam, string strValue)
+        public static bool checkIsActiveBin(int iParam, string strValue)
         {
             try
             {
-                // The position checked is the decimal digit count of strParam, counted from the
-                // right end of strValue. Example: strParam 100 has 3 digits, so for "0101" the
+                // The position checked is the decimal digit count of iParam, counted from the
+                // right end of strValue. Example: iParam 100 has 3 digits, so for "0101" the
                 // character at index 1 is read; it is '1', so the result is true. If strValue is
                 // shorter than that, the result is false. A null strValue throws, is logged, and
                 // gives false.
-                if (strValue.Length >= strParam.ToString().Length)
+                if (strValue.Length >= iParam.ToString().Length)
                 {
                     // A negative number counts its minus sign. For example, -1 has length 2, so
                     // the second character from the right is read.
-                    if (strValue.Substring(strValue.Length - strParam.ToString().Length, 1) == "1")
+                    if (strValue.Substring(strValue.Length - iParam.ToString().Length, 1) == "1")
                     {
                         return true;
                     }

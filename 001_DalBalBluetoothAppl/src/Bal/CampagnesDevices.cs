@@ -130,7 +130,7 @@ namespace DalBalBluetoothAppl.Bal
         /// </summary>
         public static List<objCampagnesDevices> getCampagnesDevicesByIdCampagne(string strIDCampagne)
         {
-            List<objCampagnesDevices> tusc = new List<objCampagnesDevices>();
+            List<objCampagnesDevices> liste = new List<objCampagnesDevices>();
 
             try
             {
@@ -140,15 +140,15 @@ namespace DalBalBluetoothAppl.Bal
                 {
                     // genTuple yields null for a row it cannot map, so this list can contain null
                     // entries.
-                    tusc.Add(CampagnesDevices.genTuple(dr));
+                    liste.Add(CampagnesDevices.genTuple(dr));
                 }
 
-                return tusc;
+                return liste;
             }
             catch (System.Exception e)
             {
                 Log.ExceptionLoggerWithSmtp.Error("CampagnesDevices.getCampagnesDevicesByIdCampagne {0} - Version {1}", e.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                return tusc;
+                return liste;
             }
         }
 
@@ -157,7 +157,7 @@ namespace DalBalBluetoothAppl.Bal
         /// </summary>
         public static List<objCampagnesDevices> getCampagnesDevicesByIdDevice(string strIDDevice)
         {
-            List<objCampagnesDevices> tusc = new List<objCampagnesDevices>();
+            List<objCampagnesDevices> liste = new List<objCampagnesDevices>();
 
             try
             {
@@ -165,15 +165,15 @@ namespace DalBalBluetoothAppl.Bal
 
                 foreach (System.Data.DataRow dr in ds.Tables[0].Rows)
                 {
-                    tusc.Add(CampagnesDevices.genTuple(dr));
+                    liste.Add(CampagnesDevices.genTuple(dr));
                 }
 
-                return tusc;
+                return liste;
             }
             catch (System.Exception e)
             {
                 Log.ExceptionLoggerWithSmtp.Error("CampagnesDevices.getCampagnesDevicesByIdDevice {0} - Version {1}", e.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                return tusc;
+                return liste;
             }
         }
 
@@ -182,7 +182,7 @@ namespace DalBalBluetoothAppl.Bal
         /// </summary>
         public static objCampagnesDevices getCampagnesDevicesByIdDeviceANDIdCampagne(string strIDCampagne, string strIDDevice)
         {
-            objCampagnesDevices tusc = null;
+            objCampagnesDevices objCampagnesDevices = null;
 
             try
             {
@@ -194,15 +194,15 @@ namespace DalBalBluetoothAppl.Bal
                 {
                     System.Data.DataRow dr = ds.Tables[0].Rows[0];
 
-                    tusc = CampagnesDevices.genTuple(dr);
+                    objCampagnesDevices = CampagnesDevices.genTuple(dr);
                 }
 
-                return tusc;
+                return objCampagnesDevices;
             }
             catch (System.Exception e)
             {
                 Log.ExceptionLoggerWithSmtp.Error("CampagnesDevices.getCampagnesDevicesByIdDeviceANDIdCampagne {0} - Version {1}", e.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                return tusc;
+                return objCampagnesDevices;
             }
         }
 
@@ -211,7 +211,7 @@ namespace DalBalBluetoothAppl.Bal
         /// </summary>
         public static objCampagnesDevices getCampagnesDevicesByMacDeviceANDIdCampagne(string strIDCampagne, string strMacDevice)
         {
-            objCampagnesDevices tusc = null;
+            objCampagnesDevices objCampagnesDevices = null;
 
             try
             {
@@ -223,15 +223,15 @@ namespace DalBalBluetoothAppl.Bal
                 {
                     System.Data.DataRow dr = ds.Tables[0].Rows[0];
 
-                    tusc = CampagnesDevices.genTuple(dr);
+                    objCampagnesDevices = CampagnesDevices.genTuple(dr);
                 }
 
-                return tusc;
+                return objCampagnesDevices;
             }
             catch (System.Exception e)
             {
                 Log.ExceptionLoggerWithSmtp.Error("CampagnesDevices.getCampagnesDevicesByMacDeviceANDIdCampagne {0} - Version {1}", e.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                return tusc;
+                return objCampagnesDevices;
             }
         }
 
@@ -493,21 +493,21 @@ namespace DalBalBluetoothAppl.Bal
         /// </summary>
         public static objCampagnesDevices genTuple(System.Data.DataRow dr)
         {
-            objCampagnesDevices tusc = null;
+            objCampagnesDevices objCampagnesDevices = null;
 
             try
             {
                 // DBNull in a text column becomes an empty string. DBNull in DateStatus makes
                 // Convert.ToDateTime throw, so the row yields null.
-                tusc = new objCampagnesDevices(dr["IDCampagneDevice"].ToString(), dr["IDCampagne"].ToString(), dr["IDDevice"].ToString(), System.Convert.ToDateTime(dr["DateStatus"]), dr["Status"].ToString(),
+                objCampagnesDevices = new objCampagnesDevices(dr["IDCampagneDevice"].ToString(), dr["IDCampagne"].ToString(), dr["IDDevice"].ToString(), System.Convert.ToDateTime(dr["DateStatus"]), dr["Status"].ToString(),
                                                 dr["NbTentatives"].ToString(), dr["fk_Adresse"].ToString(), dr["fk_Nom"].ToString(), dr["fk_Description"].ToString(), dr["fk_Type"].ToString());
 
-                return tusc;
+                return objCampagnesDevices;
             }
             catch (System.Exception e)
             {
                 Log.ExceptionLoggerWithSmtp.Error("CampagnesDevices.genTuple {0} - Version {1}", e.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                return tusc;
+                return objCampagnesDevices;
             }
         }
 

@@ -19,7 +19,7 @@ namespace DalBalBluetoothAppl.Bal {
                 }
             }
             catch (Exception ex) {
-                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.objJoursCampagnes {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                 Log.ExceptionLoggerWithSmtp.Error("JoursCampagnes.getJoursCampagnesByIdCampagne {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             return objListeJoursCampagnes;
         }

@@ -361,10 +361,10 @@ namespace DalBalBluetoothAppl.Dal
                 // same string is written to IDCampagne and returned to the caller, so what the
                 // caller gets back is exactly the stored key.
                 dernierIdCampagne = Math.Max(System.DateTime.Now.ToFileTime(), dernierIdCampagne + 1);
-                string date = dernierIdCampagne.ToString();
+                string strIdCampagne = dernierIdCampagne.ToString();
                 strSql = "INSERT INTO Campagnes " +
                     "(IDCampagne,Description,Actif,Objet,Type,DateAjout,Module,IDCampagnePere,DoitRecevoirLePere) " +
-                    "VALUES ('" + date + "','" + manipSQL.secureFormatSql(stDescription) + "'," +
+                    "VALUES ('" + strIdCampagne + "','" + manipSQL.secureFormatSql(stDescription) + "'," +
                     "'" + manipSQL.formatBool(boActif) + "'" +
                     ",'" + manipSQL.secureFormatSql(strObjet) + "'," +
                     "'" + manipSQL.secureFormatSql(strType) + "',datetime('now'),'" + manipSQL.secureFormatSql(strModule) + "','" + manipSQL.secureFormatSql(strIdCampagnePere) + "','" + manipSQL.formatBool(boDoitRecevoirLePere) + "')";
@@ -385,7 +385,7 @@ namespace DalBalBluetoothAppl.Dal
                 // string, so callers must tell apart three results: the ID, "-1" and "".
                 if (nbrow == 1)
                 {
-                    strInserted = date;
+                    strInserted = strIdCampagne;
                 }
                 else
                 {

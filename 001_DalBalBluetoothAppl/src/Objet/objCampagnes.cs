@@ -35,14 +35,14 @@ namespace DalBalBluetoothAppl.Objet
         /// Strings go through the property setters and their formatting. An exception in any setter
         /// is logged, leaving the later fields at their defaults.
         /// </summary>
-        public objCampagnes(string strIDCampagne, string stDescription, string strType, string strObjet, Boolean strActif, System.DateTime dtDateAjout, string strModule, string strIdCampagnePere, Boolean boDoitRecevoirLePere)
+        public objCampagnes(string strIDCampagne, string stDescription, string strType, string strObjet, Boolean boActif, System.DateTime dtDateAjout, string strModule, string strIdCampagnePere, Boolean boDoitRecevoirLePere)
         {
             try
             {
                 IDCampagne = strIDCampagne;
                 Description = stDescription;
                 Type = strType;
-                Actif = strActif;
+                Actif = boActif;
                 DateAjout = dtDateAjout;
                 Objet = strObjet;
                 Module = strModule;

@@ -23,7 +23,7 @@ namespace DalBalBluetoothAppl.Objet
         /// <summary>
         /// Errors thrown by the setters are logged, and the object is then left partly set.
         /// </summary>
-        public objJoursCampagnes(string strIDJourCampagne, string strIDJour, string strIDCampagne, string strHeureDebut, string strHeurFin, Boolean boActif)
+        public objJoursCampagnes(string strIDJourCampagne, string strIDJour, string strIDCampagne, string strHeureDebut, string strHeureFin, Boolean boActif)
         {
             try
             {
@@ -31,12 +31,12 @@ namespace DalBalBluetoothAppl.Objet
                 this.IDJour = strIDJour;
                 this.IDCampagne = strIDCampagne;
                 this.HeureDebut = strHeureDebut;
-                this.HeureFin = strHeurFin;
+                this.HeureFin = strHeureFin;
                 this.Actif = boActif;
             }
-            catch (Exception eX)
+            catch (Exception ex)
             {
-               ExceptionLoggerWithSmtp.Error("objJoursCampagnes {0} - Version {1}", eX.Message, Assembly.GetExecutingAssembly().GetName().Version.ToString());
+               ExceptionLoggerWithSmtp.Error("objJoursCampagnes {0} - Version {1}", ex.Message, Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
         }
 
