@@ -39,7 +39,7 @@ namespace DalBalBluetoothAppl.Dal
                 da.SelectCommand = new SQLiteCommand(strReq, dbConnection);
                 // The value is passed as a parameter, so the shortened prefix is never spliced
                 // into the SQL text.
-                da.SelectCommand.Parameters.AddWithValue("@MacAdresse", strMacAdresse.Substring(0, 6));
+                da.SelectCommand.Parameters.AddWithValue("@MacAdresse", strMacAdresse);
                 da.Fill(data);
             }
             catch (Exception e)
