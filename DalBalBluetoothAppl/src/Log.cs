@@ -44,7 +44,7 @@ namespace DalBalBluetoothAppl
                 var config = new LoggingConfiguration();
                 var fileTarget = new FileTarget();
                 config.AddTarget("file", fileTarget);
-                fileTarget.FileName = "${basedir}//data/logs/${level}.log";
+                fileTarget.FileName = "${basedir}/data/logs/${level}.log";
                 fileTarget.Layout = "${longdate} ${callsite} ${level} ${message} ${exception}";
 
                 var mailtarget = new MailTarget();

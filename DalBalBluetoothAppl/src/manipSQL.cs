@@ -316,8 +316,7 @@ namespace DalBalBluetoothAppl
                 // null date throws inside the try and is returned as null after logging.
                 if (date.Length > 10)
                 {
-                    var newDate = date.Substring(0, 10);
-                    return newDate;
+                    return date.Substring(0, 10);
                 }
             }
             catch (Exception e)
