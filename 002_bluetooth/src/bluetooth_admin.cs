@@ -33,7 +33,7 @@ namespace bluetooth
                 afficheDevicesDetected();
                 afficheLogs();
 
-                lblDiscoverTimeoutSec.Text = this.bluetooth_wcl.DiscoveryTimout.ToString() + " sec.";
+                lblDiscoverTimeoutSec.Text = this.bluetooth_wcl.DiscoveryTimeout.ToString() + " sec.";
                 lblMaxConnection.Text      = this.bluetooth_wcl.MaxConnection.ToString();
                 lblSendDelaySec.Text       = this.bluetooth_wcl.SendDelay.ToString() + " sec.";
                 lblSleepIntervalSec.Text   = this.bluetooth_wcl.SleepInterval.ToString() + " sec.";

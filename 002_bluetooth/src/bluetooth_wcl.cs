@@ -336,7 +336,7 @@ namespace bluetooth
 		public int SendDelay { get { return this.wclProximitySender.SendDelay; } set { this.wclProximitySender.SendDelay = Convert.ToByte(value); } }
 		public int SleepInterval { get { return this.wclProximitySender.SleepInterval; } set { this.wclProximitySender.SleepInterval = Convert.ToByte(value); } }
 		public int Timeout { get { return this.wclProximitySender.Timeout; } set { this.wclProximitySender.Timeout = Convert.ToByte(value); } }
-		public int DiscoveryTimout { get { return this.wclProximitySender.DiscoverTimeout; } set { this.wclProximitySender.DiscoverTimeout = Convert.ToByte(value); } }
+		public int DiscoveryTimeout { get { return this.wclProximitySender.DiscoverTimeout; } set { this.wclProximitySender.DiscoverTimeout = Convert.ToByte(value); } }
 		public bool Secure { get { return this.wclProximitySender.Secure; } set { this.wclProximitySender.Secure = value; } }
 		public string Pin { get { return this.pin; } set { this.pin = value; } }
 

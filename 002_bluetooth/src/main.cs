@@ -380,7 +380,7 @@ namespace bluetooth
                 this.bluetesweb.SendDelay = Convert.ToInt32(this.ini.GetValue("bluetooth", "senddelay"));
                 this.bluetesweb.SleepInterval = Convert.ToInt32(this.ini.GetValue("bluetooth", "sleepinterval"));
                 this.bluetesweb.Timeout = Convert.ToInt32(this.ini.GetValue("bluetooth", "timeout"));
-                this.bluetesweb.DiscoveryTimout = Convert.ToInt32(this.ini.GetValue("bluetooth", "discoverytimeout"));
+                this.bluetesweb.DiscoveryTimeout = Convert.ToInt32(this.ini.GetValue("bluetooth", "discoverytimeout"));
                 this.bluetesweb.Pin = this.ini.GetValue("bluetooth", "pin");
                 // Only the exact value "1" turns PIN security on.
                 this.bluetesweb.Secure = this.ini.GetValue("bluetooth", "pinactive") == "1" ? true : false;
