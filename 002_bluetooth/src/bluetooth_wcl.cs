@@ -557,7 +557,7 @@ namespace bluetooth
 					}
 				}
 			}
-			catch (Exception exp) {  ExceptionLoggerWithSmtp.Error("bluetooth_wcl.wclProximitySender_OnSendComplete {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); ; }
+			catch (Exception exp) { ExceptionLoggerWithSmtp.Error("bluetooth_wcl.wclProximitySender_OnSendComplete {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); }
 		}
 
 		private void wclProximitySender_OnSendStarted(object sender, wcl.wclSendStartedEventArgs e)
