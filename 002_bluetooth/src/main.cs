@@ -313,15 +313,14 @@ namespace bluetooth
         {
             // Runs the same steps as eventHandler_loadAPI; keep the two in step. For
             // automatic_start, only the exact value "0" disables starting. "1", "yes" or an empty
-            // or missing value all map to "1", so Convert.ToInt32 only ever sees "0" or "1" and
-            // cannot throw.
+            // or missing value all start it.
             try
             {
                 // On initialise la radio utilisée par défaut
                 this.bluetesweb.init_radio();
 
                 // Démarre la proximité ?
-                if (Convert.ToInt32(this.ini.GetValue("setup", "automatic_start") == "0" ? "0" : "1") == 1)
+                if (this.ini.GetValue("setup", "automatic_start") != "0")
                 {
                     // Démarre la proximité
                     if (this.bluetesweb.wclBluetoothRadios.Count > 0) this.bluetesweb.start();
@@ -346,7 +345,7 @@ namespace bluetooth
                 this.bluetesweb.init_radio();
 
                 // Démarre la proximité ?
-                if (Convert.ToInt32(this.ini.GetValue("setup", "automatic_start") == "0" ? "0" : "1") == 1)
+                if (this.ini.GetValue("setup", "automatic_start") != "0")
                 {
                     // Démarre la proximité
                     if (this.bluetesweb.wclBluetoothRadios.Count > 0) this.bluetesweb.start();
