@@ -382,7 +382,7 @@ namespace bluetooth
                 this.bluetesweb.DiscoveryTimeout = Convert.ToInt32(this.ini.GetValue("bluetooth", "discoverytimeout"));
                 this.bluetesweb.Pin = this.ini.GetValue("bluetooth", "pin");
                 // Only the exact value "1" turns PIN security on.
-                this.bluetesweb.Secure = this.ini.GetValue("bluetooth", "pinactive") == "1" ? true : false;
+                this.bluetesweb.Secure = this.ini.GetValue("bluetooth", "pinactive") == "1";
 
                 // Maj du nom du piconet bluetooth si celui-ci est activé
                 if (this.bluetesweb.wclProximitySender.SendRadio != null) this.bluetesweb.wclProximitySender.SendRadio.SetName(this.ini.GetValue("bluetooth", "piconet"));
@@ -404,14 +404,14 @@ namespace bluetooth
                 // Picture and label are enabled together because both raise the same Click
                 // handler. Only the exact value "1" enables a module; "0", empty or any other text
                 // disables it.
-                this.pbAddFichier.Enabled = this.lblAddFichier.Enabled = this.ini.GetValue("module", "moduleFichier") == "1" ? true : false;
-                this.pbAddImage.Enabled = this.lblAddImage.Enabled = this.ini.GetValue("module", "moduleImage") == "1" ? true : false;
-                this.pbAddVideo.Enabled = this.lblAddVideo.Enabled = this.ini.GetValue("module", "moduleVideo") == "1" ? true : false;
-                this.pbpAddMusic.Enabled = this.lblAddMusic.Enabled = this.ini.GetValue("module", "moduleMusic") == "1" ? true : false;
-                this.pbAddVCard.Enabled = this.lblAddVCard.Enabled = this.ini.GetValue("module", "moduleVcard") == "1" ? true : false;
-                this.pbAddVCal.Enabled = this.lblAddVCal.Enabled = this.ini.GetValue("module", "moduleVcal") == "1" ? true : false;
-                this.pbAddGenImage.Enabled = this.lblAddGenImage.Enabled = this.ini.GetValue("module", "moduleCoupon") == "1" ? true : false;
-                this.pbAddQRCode.Enabled = this.lblAddQRCode.Enabled = this.ini.GetValue("module", "moduleQRCode") == "1" ? true : false;
+                this.pbAddFichier.Enabled = this.lblAddFichier.Enabled = this.ini.GetValue("module", "moduleFichier") == "1";
+                this.pbAddImage.Enabled = this.lblAddImage.Enabled = this.ini.GetValue("module", "moduleImage") == "1";
+                this.pbAddVideo.Enabled = this.lblAddVideo.Enabled = this.ini.GetValue("module", "moduleVideo") == "1";
+                this.pbpAddMusic.Enabled = this.lblAddMusic.Enabled = this.ini.GetValue("module", "moduleMusic") == "1";
+                this.pbAddVCard.Enabled = this.lblAddVCard.Enabled = this.ini.GetValue("module", "moduleVcard") == "1";
+                this.pbAddVCal.Enabled = this.lblAddVCal.Enabled = this.ini.GetValue("module", "moduleVcal") == "1";
+                this.pbAddGenImage.Enabled = this.lblAddGenImage.Enabled = this.ini.GetValue("module", "moduleCoupon") == "1";
+                this.pbAddQRCode.Enabled = this.lblAddQRCode.Enabled = this.ini.GetValue("module", "moduleQRCode") == "1";
                 
             }
             catch (Exception ex)
