@@ -153,9 +153,9 @@ namespace bluetooth
             try
             {
                 lbCampagnes.Items.Clear();
-                foreach (objCampagnes epl in this.bluetooth_wcl.campagneEnCours)
+                foreach (objCampagnes campagne in this.bluetooth_wcl.campagneEnCours)
                 {
-                    lbCampagnes.Items.Add(epl.Description);
+                    lbCampagnes.Items.Add(campagne.Description);
                 }
             }
             catch (Exception e)
