@@ -476,7 +476,7 @@ namespace bluetooth
 		{
 			try
 			{
-				if (e.Error == 0)
+				if (e.Error == wcl.wclErrors.WCL_E_SUCCESS)
 				{
 					FileInfo file = new FileInfo(e.FileName);
 					logActivites(resmgr.GetString("bluetooth_wcl_9") + " (" + e.Device.Address + " - " + file.Name + ")");
@@ -539,7 +539,7 @@ namespace bluetooth
 		{
 			try
 			{
-				if (e.Error != 0)
+				if (e.Error != wcl.wclErrors.WCL_E_SUCCESS)
 				{
 					foreach (objCampagnes objCamp in campagneEnCours)
 					{
