@@ -336,7 +336,7 @@ namespace bluetooth
 		public int SendDelay { get { return this.wclProximitySender.SendDelay; } set { this.wclProximitySender.SendDelay = Convert.ToByte(value); } }
 		public int SleepInterval { get { return this.wclProximitySender.SleepInterval; } set { this.wclProximitySender.SleepInterval = Convert.ToByte(value); } }
 		public int Timeout { get { return this.wclProximitySender.Timeout; } set { this.wclProximitySender.Timeout = Convert.ToByte(value); } }
-		public int DiscoveryTimout { get { return this.wclProximitySender.DiscoverTimeout; } set { this.wclProximitySender.DiscoverTimeout = Convert.ToByte(value); } }
+		public int DiscoveryTimeout { get { return this.wclProximitySender.DiscoverTimeout; } set { this.wclProximitySender.DiscoverTimeout = Convert.ToByte(value); } }
 		public bool Secure { get { return this.wclProximitySender.Secure; } set { this.wclProximitySender.Secure = value; } }
 		public string Pin { get { return this.pin; } set { this.pin = value; } }
 
@@ -476,7 +476,7 @@ namespace bluetooth
 		{
 			try
 			{
-				if (e.Error == 0)
+				if (e.Error == wcl.wclErrors.WCL_E_SUCCESS)
 				{
 					FileInfo file = new FileInfo(e.FileName);
 					logActivites(resmgr.GetString("bluetooth_wcl_9") + " (" + e.Device.Address + " - " + file.Name + ")");
@@ -539,7 +539,7 @@ namespace bluetooth
 		{
 			try
 			{
-				if (e.Error != 0)
+				if (e.Error != wcl.wclErrors.WCL_E_SUCCESS)
 				{
 					foreach (objCampagnes objCamp in campagneEnCours)
 					{
@@ -557,7 +557,7 @@ namespace bluetooth
 					}
 				}
 			}
-			catch (Exception exp) {  ExceptionLoggerWithSmtp.Error("bluetooth_wcl.wclProximitySender_OnSendComplete {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); ; }
+			catch (Exception exp) { ExceptionLoggerWithSmtp.Error("bluetooth_wcl.wclProximitySender_OnSendComplete {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); }
 		}
 
 		private void wclProximitySender_OnSendStarted(object sender, wcl.wclSendStartedEventArgs e)
