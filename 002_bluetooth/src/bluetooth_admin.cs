@@ -231,7 +231,7 @@ namespace bluetooth
             }
             catch (Exception ex)
             {
-                ExceptionLoggerWithSmtp.Error("bluetooth_admin.v {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                ExceptionLoggerWithSmtp.Error("bluetooth_admin.eventHandler_changeLogs {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
         }
     }

@@ -102,7 +102,7 @@ namespace bluetooth
 					this.wclAuthenticator.Radio = wclBluetoothRadio;
 				}	
 			}
-			catch (Exception exp) { ExceptionLoggerWithSmtp.Error("bluetooth_wcl.init {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); }
+			catch (Exception exp) { ExceptionLoggerWithSmtp.Error("bluetooth_wcl.init_radio {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); }
 		}
 
 		/// <summary>
@@ -270,7 +270,7 @@ namespace bluetooth
 					return Device.DecodeCOD(Value).ToString();
 				}
 			}
-			catch (Exception exp) { ExceptionLoggerWithSmtp.Error("bluetooth_wcl.deviceDoitRecevoirUneCampagneSpecifique {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); }
+			catch (Exception exp) { ExceptionLoggerWithSmtp.Error("bluetooth_wcl.getClassDevice {0} - Version {1}", exp.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()); }
 			return "";
 		}
 
