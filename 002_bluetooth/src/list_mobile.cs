@@ -390,8 +390,8 @@ namespace bluetooth
 
                 // The blacklist flag is passed as its text, "True" or "False", so this screen
                 // lists one side of the flag only.
-                List<objDevices> databases = Devices.getDevicesByFiltre(null, constr, blackliste.ToString(), null);
-                foreach (objDevices d in databases)
+                List<objDevices> devices = Devices.getDevicesByFiltre(null, constr, blackliste.ToString(), null);
+                foreach (objDevices d in devices)
                 {
                     // Strips every "cod" from the Type text so the grid shows the rest. The change
                     // is made on the loaded object, so it is never written back. A null Type
@@ -454,9 +454,9 @@ namespace bluetooth
                 // campaign grid.
                 if (estSelect())
                 {
-                    List<objCampagnesDevices> databases = CampagnesDevices.getCampagnesDevicesByIdDevice(getSelectGrid());
+                    List<objCampagnesDevices> campagnesDevices = CampagnesDevices.getCampagnesDevicesByIdDevice(getSelectGrid());
 
-                    foreach (objCampagnesDevices d in databases)
+                    foreach (objCampagnesDevices d in campagnesDevices)
                     {
                         string statut = "";
 
@@ -593,11 +593,11 @@ namespace bluetooth
                 {
                     // The device is reloaded by ID instead of being read from the grid row, so
                     // only Blackliste differs from what is stored.
-                    objDevices enregImmutable = Devices.getDeviceByID(getSelectGrid());
-                    if (enregImmutable != null)
+                    objDevices device = Devices.getDeviceByID(getSelectGrid());
+                    if (device != null)
                     {
-                        enregImmutable.Blackliste = true;
-                        if (Devices.update(enregImmutable))
+                        device.Blackliste = true;
+                        if (Devices.update(device))
                         {
                             // Refreshing reruns the blacklist filter, so the device just changed
                             // drops out of this screen's list.
@@ -629,11 +629,11 @@ namespace bluetooth
             {
                 if (estSelect())
                 {
-                    objDevices enregImmutable = Devices.getDeviceByID(getSelectGrid());
-                    if (enregImmutable != null)
+                    objDevices device = Devices.getDeviceByID(getSelectGrid());
+                    if (device != null)
                     {
-                        enregImmutable.Blackliste = false;
-                        if (Devices.update(enregImmutable))
+                        device.Blackliste = false;
+                        if (Devices.update(device))
                         {
                             populateGrid_Devices();
 
@@ -666,20 +666,20 @@ namespace bluetooth
                     // Campaign rows for the device are removed before the device itself, so none
                     // is left pointing at it. Their delete results are ignored. If the device
                     // delete then fails, those rows are already gone.
-                    List<objCampagnesDevices> enregImmutabledevicecampagne = CampagnesDevices.getCampagnesDevicesByIdDevice(getSelectGrid());
-                    if (enregImmutabledevicecampagne.Count > 0)
+                    List<objCampagnesDevices> campagnesDevices = CampagnesDevices.getCampagnesDevicesByIdDevice(getSelectGrid());
+                    if (campagnesDevices.Count > 0)
                     {
-                        foreach (objCampagnesDevices o in enregImmutabledevicecampagne)
+                        foreach (objCampagnesDevices o in campagnesDevices)
                         {
                             CampagnesDevices.delete(o);
                         }
                     }
 
                     // Same selection as above, since no refresh has run between the two reads.
-                    objDevices enregImmutable = Devices.getDeviceByID(getSelectGrid());
-                    if (enregImmutable != null )
+                    objDevices device = Devices.getDeviceByID(getSelectGrid());
+                    if (device != null )
                     {
-                        if (Devices.delete(enregImmutable))
+                        if (Devices.delete(device))
                         {
                             populateGrid_Devices();
                         }
@@ -780,13 +780,13 @@ namespace bluetooth
 
                     if (estSelect() == true)
                     {
-                        objDevices enregImmutable = Devices.getDeviceByID(getSelectGrid());
-                        if (enregImmutable != null)
+                        objDevices device = Devices.getDeviceByID(getSelectGrid());
+                        if (device != null)
                         {
                             // The buttons follow the stored flag. If the device is not found, or
                             // no row is selected, they keep their previous state.
-                            btBlacklist.Enabled = !enregImmutable.Blackliste;
-                            btDelBlacklist.Enabled = enregImmutable.Blackliste;
+                            btBlacklist.Enabled = !device.Blackliste;
+                            btDelBlacklist.Enabled = device.Blackliste;
                         }
                     }
                 }
