@@ -431,7 +431,7 @@ namespace bluetooth
                 InitializeComponent();
 
                 // Ajoutez une initialisation quelconque après l'appel InitializeComponent()
-                pupulateCombobx();
+                populateCombobox();
                 loadComposantType(strModule, null);
             }
             catch (Exception ex)
@@ -454,7 +454,7 @@ namespace bluetooth
                 idAction = strIDAction;
                 // The combo must be filled before putForm, or setting SelectedValue to the parent
                 // id has no item to match.
-                pupulateCombobx();
+                populateCombobox();
                 putForm();
             }
             catch (Exception ex)
@@ -463,7 +463,7 @@ namespace bluetooth
             }
         }
 
-        private void pupulateCombobx()
+        private void populateCombobox()
         {
             try
             {
@@ -478,7 +478,7 @@ namespace bluetooth
             }
             catch (Exception ex)
             {
-                ExceptionLoggerWithSmtp.Error("gest_actions.pupulateCombobx {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                ExceptionLoggerWithSmtp.Error("gest_actions.populateCombobox {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
         }
 

@@ -444,7 +444,7 @@ namespace bluetooth
         }
 
 
-        private void populateGrid_DevicesCamapagnes()
+        private void populateGrid_DevicesCampagnes()
         {
             try
             {
@@ -509,7 +509,7 @@ namespace bluetooth
             }
             catch (Exception ex)
             {
-                ExceptionLoggerWithSmtp.Error("list_mobile.populateGrid_DevicesCamapagnes {0} - Version {1}", ex.Message, Assembly.GetExecutingAssembly().GetName().Version);
+                ExceptionLoggerWithSmtp.Error("list_mobile.populateGrid_DevicesCampagnes {0} - Version {1}", ex.Message, Assembly.GetExecutingAssembly().GetName().Version);
             }
            
         }
@@ -757,7 +757,7 @@ namespace bluetooth
                     // reinitialise status device campagne
                     CampagnesDevices.deleteByIdDevice(getSelectGrid());
 
-                    populateGrid_DevicesCamapagnes();
+                    populateGrid_DevicesCampagnes();
                 }
             }
             catch (Exception ex)
@@ -776,7 +776,7 @@ namespace bluetooth
                 if (sender != null)
                 {
                     dataGridView_CampagnesDevices.Visible = true;
-                    populateGrid_DevicesCamapagnes();
+                    populateGrid_DevicesCampagnes();
 
                     if (estSelect() == true)
                     {
@@ -817,7 +817,7 @@ namespace bluetooth
                     // reinitialise status device campagne
                     CampagnesDevices.deleteByIdCampagneDevice(getSelectGrid_devicecampagne());
 
-                    populateGrid_DevicesCamapagnes();
+                    populateGrid_DevicesCampagnes();
                 }
             }
             catch (Exception ex)
