@@ -575,7 +575,6 @@ namespace bluetooth
                 contr_vcal = null;
                 contr_vcard = null;
                 contr_codebarre = null;
-                contr_codebarre = null;
 
                 switch (strType)
                 {
