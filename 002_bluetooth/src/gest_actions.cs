@@ -733,7 +733,7 @@ namespace bluetooth
             }
             catch (Exception ex)
             {
-                ExceptionLoggerWithSmtp.Error("gest_actions.GetJours {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                ExceptionLoggerWithSmtp.Error("gest_actions.GetNomFichier {0} - Version {1}", ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
 
             return nomFichier;
