@@ -148,7 +148,7 @@ namespace bluetooth
 
                 if (string.IsNullOrEmpty(this.txtNomFichier.Text))
                     lis_erreur.Add(resmgr.GetString("uc_coupon_3"));
-                else if (System.IO.File.Exists(@System.Windows.Forms.Application.StartupPath + @"\data\objets\" + this.txtNomFichier.Text + ".png"))
+                else if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + @"\data\objets\" + this.txtNomFichier.Text + ".png"))
                     lis_erreur.Add(resmgr.GetString("uc_coupon_4"));
 
             }
@@ -179,7 +179,7 @@ namespace bluetooth
             StringFormat format = new StringFormat();
             // The size is in points.
             Font f = new Font("Arial", Convert.ToInt32(cbTaille.SelectedValue.ToString()));
-            Color color = Color.FromName(cbColTexte.SelectedItem.ToString()); ;
+            Color color = Color.FromName(cbColTexte.SelectedItem.ToString());
             Color bgColor = Color.FromName(cbColFond.SelectedItem.ToString());
             //opérations de dessin
 
