@@ -178,11 +178,11 @@ namespace bluetooth
             int coteQrCode = (int) (redimX * 0.8);
             Bitmap objBitmap = new Bitmap(redimX, redimY, PixelFormat.Format32bppArgb);
             Graphics objGraphics = Graphics.FromImage(objBitmap);
-            RectangleF e = new RectangleF(0f, 5f, (float) redimX, (float) ((redimX - coteQrCode) / 2));
+            RectangleF e = new RectangleF(0f, 5f, redimX, (redimX - coteQrCode) / 2);
             StringFormat stringFormat = new StringFormat();
             // SelectedValue and SelectedItem must be set. Callers guard this through checkForm or
             // GetFile's own test, since an empty colour selection would throw here.
-            Font objFont = new Font("Arial", (float) Convert.ToInt32(this.cbTaille.SelectedValue.ToString()));
+            Font objFont = new Font("Arial", Convert.ToInt32(this.cbTaille.SelectedValue.ToString()));
             Color colTexte = Color.FromName(this.cbColTexte.SelectedItem.ToString());
             Color colFond = Color.FromName(this.cbColFond.SelectedItem.ToString());
             // Order matters. The colour fill comes first, then the optional picture stretched over
@@ -304,7 +304,7 @@ namespace bluetooth
                 Font objFont = new Font("Arial", 9f, FontStyle.Regular);
                 Color colBoucle = Color.FromName(col);
                 Brush brush = new SolidBrush(colBoucle);
-                gObj.DrawString(col, objFont, Brushes.Black, (float) rect.X, (float) rect.Top);
+                gObj.DrawString(col, objFont, Brushes.Black, rect.X, rect.Top);
                 // The swatch starts 110 px in, to the right of the colour name.
                 gObj.FillRectangle(brush, rect.X + 110, rect.Y + 5, rect.Width - 10, rect.Height - 10);
                 objFont.Dispose();
