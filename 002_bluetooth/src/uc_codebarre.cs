@@ -178,7 +178,7 @@ namespace bluetooth
             int coteQrCode = (int) (redimX * 0.8);
             Bitmap objBitmap = new Bitmap(redimX, redimY, PixelFormat.Format32bppArgb);
             Graphics objGraphics = Graphics.FromImage(objBitmap);
-            RectangleF e = new RectangleF(0f, 5f, redimX, (redimX - coteQrCode) / 2);
+            RectangleF bandeTexte = new RectangleF(0f, 5f, redimX, (redimX - coteQrCode) / 2);
             StringFormat stringFormat = new StringFormat();
             // SelectedValue and SelectedItem must be set. Callers guard this through checkForm or
             // GetFile's own test, since an empty colour selection would throw here.
@@ -203,7 +203,7 @@ namespace bluetooth
             stringFormat.Alignment = StringAlignment.Center;
             using (Brush brush = new SolidBrush(colTexte))
             {
-                objGraphics.DrawString(this.txtContenu.Text, objFont, brush, e, stringFormat);
+                objGraphics.DrawString(this.txtContenu.Text, objFont, brush, bandeTexte, stringFormat);
             }
             objGraphics.Flush();
             objGraphics.Dispose();
