@@ -288,15 +288,13 @@ namespace bluetooth
                 QRCodeVersion = 5,
                 QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M
             };
-            string myData = this.txtEncodeData.Text;
-            return encoder.Encode(myData);
+            return encoder.Encode(this.txtEncodeData.Text);
         }
 
         private void cbCol_DrawItem(object sender, DrawItemEventArgs e)
         {
-            Rectangle rect;
             Graphics gObj = e.Graphics;
-            rect = e.Bounds;
+            Rectangle rect = e.Bounds;
             // Index is -1 when the box draws with no item, so nothing is painted.
             if (e.Index >= 0)
             {

@@ -252,8 +252,7 @@ namespace bluetooth
 
             // The result has DateTimeKind.Unspecified, and out-of-range parts throw
             // ArgumentOutOfRangeException.
-            DateTime date = new DateTime(annee, mois, jours, heure, minute, 0);
-            return date;
+            return new DateTime(annee, mois, jours, heure, minute, 0);
         }
         #endregion
     }
