@@ -150,9 +150,9 @@ namespace bluetooth
 
             // Unlike readVCard, this method does not create the folder, so a missing folder throws
             // DirectoryNotFoundException.
-            using (StreamReader strVCF = new StreamReader(strPathObjetsTransfert + strVCal_File))
+            using (StreamReader lecteur = new StreamReader(strPathObjetsTransfert + strVCal_File))
             {
-                while ((line = strVCF.ReadLine()) != null)
+                while ((line = lecteur.ReadLine()) != null)
                 {
 
                     // Contains-based matching, first hit wins. For example, a description

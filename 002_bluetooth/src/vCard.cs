@@ -228,9 +228,9 @@ namespace bluetooth
                 System.IO.Directory.CreateDirectory(strPathObjetsTransfert);
             }
 
-            using (StreamReader strVCF = new StreamReader(strPathObjetsTransfert + strVCard_File))
+            using (StreamReader lecteur = new StreamReader(strPathObjetsTransfert + strVCard_File))
             {
-                while ((line = strVCF.ReadLine()) != null)
+                while ((line = lecteur.ReadLine()) != null)
                 {
                     // Matching uses Contains, not a prefix test, so branch order matters. A line
                     // containing several keys takes the first branch that matches. Fields absent
