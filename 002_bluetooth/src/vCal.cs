@@ -87,11 +87,11 @@ namespace bluetooth
             // out.
             if (debut != DateTime.MinValue)
             {
-                vcalFichier.AppendFormat("DTSTART:{0}{1}", getDateGMT(debut), Environment.NewLine);
+                vcalFichier.AppendFormat("DTSTART:{0}{1}", getDateVCal(debut), Environment.NewLine);
             }
             if (fin != DateTime.MinValue)
             {
-                vcalFichier.AppendFormat("DTEND:{0}{1}", getDateGMT(fin), Environment.NewLine);
+                vcalFichier.AppendFormat("DTEND:{0}{1}", getDateVCal(fin), Environment.NewLine);
             }
             if (!string.IsNullOrEmpty(lieu))
             {
@@ -220,11 +220,11 @@ namespace bluetooth
         }
 
         /// <summary>
-        /// Produces yyyyMMddTHHmm00 with seconds always 00 and no time-zone conversion, despite the
-        /// name. For example, 9:05 gives 90500, which is padded to 090500, and 0:05 gives 500,
+        /// Produces yyyyMMddTHHmm00 with seconds always 00 and no time-zone conversion (local
+        /// time). For example, 9:05 gives 90500, which is padded to 090500, and 0:05 gives 500,
         /// which is padded to 000500.
         /// </summary>
-        private static string getDateGMT(DateTime date)
+        private static string getDateVCal(DateTime date)
         {
             // The date is round-tripped through the current culture's short date string; that
             // round trip drops the time part.
@@ -238,17 +238,17 @@ namespace bluetooth
         }
 
         /// <summary>
-        /// Expects the layout written by getDateGMT: the time starts at index 9, after the 'T'.
+        /// Expects the layout written by getDateVCal: the time starts at index 9, after the 'T'.
         /// Seconds and any trailing 'Z' are ignored. Strings shorter than 13 characters or with
         /// non-digits there throw.
         /// </summary>
-        private static DateTime getDate(string strDateGMT)
+        private static DateTime getDate(string strDateVCal)
         {
-            int annee = Convert.ToInt32(strDateGMT.Substring(0, 4));
-            int mois = Convert.ToInt32(strDateGMT.Substring(4, 2));
-            int jours = Convert.ToInt32(strDateGMT.Substring(6, 2));
-            int heure = Convert.ToInt32(strDateGMT.Substring(9, 2));
-            int minute = Convert.ToInt32(strDateGMT.Substring(11, 2));
+            int annee = Convert.ToInt32(strDateVCal.Substring(0, 4));
+            int mois = Convert.ToInt32(strDateVCal.Substring(4, 2));
+            int jours = Convert.ToInt32(strDateVCal.Substring(6, 2));
+            int heure = Convert.ToInt32(strDateVCal.Substring(9, 2));
+            int minute = Convert.ToInt32(strDateVCal.Substring(11, 2));
 
             // The result has DateTimeKind.Unspecified, and out-of-range parts throw
             // ArgumentOutOfRangeException.
