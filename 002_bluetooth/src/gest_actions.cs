@@ -578,42 +578,42 @@ namespace bluetooth
 
                 switch (strType)
                 {
-                    case "moduleImage":
+                    case TypesCampagnes.typeImage:
                         contr_image = campagne != null ? new uc_image(campagne) : new uc_image();
                         panelType.Controls.Add(contr_image);
                         break;
 
-                    case "moduleVideo":
+                    case TypesCampagnes.typeVideo:
                         contr_video = campagne != null ? new uc_video(campagne) : new uc_video();
                         panelType.Controls.Add(contr_video);
                         break;
 
-                    case "moduleVcal":
+                    case TypesCampagnes.typeVcal:
                         contr_vcal = campagne != null ? new uc_vcal(campagne) : new uc_vcal();
                         panelType.Controls.Add(contr_vcal);
                         break;
 
-                    case "moduleVcard":
+                    case TypesCampagnes.typeVcard:
                         contr_vcard = campagne != null ? new uc_vcard(campagne) : new uc_vcard();
                         panelType.Controls.Add(contr_vcard);
                         break;
 
-                    case "moduleCoupon":
+                    case TypesCampagnes.typeCoupon:
                         contr_coupons = campagne != null ? new uc_coupons(campagne) : new uc_coupons();
                         panelType.Controls.Add(contr_coupons);
                         break;
 
-                    case "moduleFichier":
+                    case TypesCampagnes.typeFichier:
                         contr_fichier = campagne != null ? new uc_fichiers(campagne) : new uc_fichiers();
                         panelType.Controls.Add(contr_fichier);
                         break;
 
-                    case "moduleMusic":
+                    case TypesCampagnes.typeMusic:
                         contr_music = campagne != null ? new uc_music(campagne) : new uc_music();
                         panelType.Controls.Add(contr_music);
                         break;
 
-                    case "moduleQRCode":
+                    case TypesCampagnes.typeQRCode:
                         contr_codebarre = campagne != null ? new uc_codebarre(campagne) : new uc_codebarre();
                         panelType.Controls.Add(contr_codebarre);
                         break;
@@ -698,35 +698,35 @@ namespace bluetooth
             {
                 switch (module)
                 {
-                    case "moduleImage":
+                    case TypesCampagnes.typeImage:
                         nomFichier = contr_image.GetFile();
                         break;
 
-                    case "moduleVideo":
+                    case TypesCampagnes.typeVideo:
                         nomFichier = contr_video.GetFile();
                         break;
 
-                    case "moduleVcal":
+                    case TypesCampagnes.typeVcal:
                         nomFichier = contr_vcal.GetFile();
                         break;
 
-                    case "moduleVcard":
+                    case TypesCampagnes.typeVcard:
                         nomFichier = contr_vcard.GetFile();
                         break;
 
-                    case "moduleCoupon":
+                    case TypesCampagnes.typeCoupon:
                         nomFichier = contr_coupons.GetFile();
                         break;
 
-                    case "moduleFichier":
+                    case TypesCampagnes.typeFichier:
                         nomFichier = contr_fichier.GetFile();
                         break;
 
-                    case "moduleMusic":
+                    case TypesCampagnes.typeMusic:
                         nomFichier = contr_music.GetFile();
                         break;
 
-                    case "moduleQRCode":
+                    case TypesCampagnes.typeQRCode:
                         nomFichier = contr_codebarre.GetFile();
                         break;
                 }
@@ -834,42 +834,42 @@ namespace bluetooth
 
                 switch (module)
                 {
-                    case "moduleImage":
+                    case TypesCampagnes.typeImage:
                         if (!contr_image.checkForm())
                             lis_erreur.AddRange(contr_image.lis_erreur);
                         break;
 
-                    case "moduleVideo":
+                    case TypesCampagnes.typeVideo:
                         if (!contr_video.checkForm())
                             lis_erreur.AddRange(contr_video.lis_erreur);
                         break;
 
-                    case "moduleVcal":
+                    case TypesCampagnes.typeVcal:
                         if (!contr_vcal.checkForm())
                             lis_erreur.AddRange(contr_vcal.lis_erreur);
                         break;
 
-                    case "moduleVcard":
+                    case TypesCampagnes.typeVcard:
                         if (!contr_vcard.checkForm())
                             lis_erreur.AddRange(contr_vcard.lis_erreur);
                         break;
 
-                    case "moduleCoupon":
+                    case TypesCampagnes.typeCoupon:
                         if (!contr_coupons.checkForm(false))
                             lis_erreur.AddRange(contr_coupons.lis_erreur);
                         break;
 
-                    case "moduleFichier":
+                    case TypesCampagnes.typeFichier:
                         if (!contr_fichier.checkForm())
                             lis_erreur.AddRange(contr_fichier.lis_erreur);
                         break;
 
-                    case "moduleMusic":
+                    case TypesCampagnes.typeMusic:
                         if (!contr_music.checkForm())
                             lis_erreur.AddRange(contr_music.lis_erreur);
                         break;
 
-                    case "moduleQRCode":
+                    case TypesCampagnes.typeQRCode:
                         if (!contr_codebarre.checkForm(false))
                             lis_erreur.AddRange(contr_codebarre.lis_erreur);
                         break;
