@@ -113,7 +113,7 @@ namespace bluetooth
                 // Only files classed as "image" can be resized; other types are kept as copied.
                 string type = DalBalBluetoothAppl.Bal.FormatsFichiers.getTypeByObjet(nom_fichier);
 
-                if (type == "image")
+                if (type == DalBalBluetoothAppl.Bal.FormatsFichiers.formatImage)
                 {
                     string newDim = this.cbRedim.SelectedValue.ToString();
                     // Index 0 is the "---" entry with an empty Id, meaning keep the original size.
