@@ -778,7 +778,7 @@ namespace bluetooth
                     dataGridView_CampagnesDevices.Visible = true;
                     populateGrid_DevicesCampagnes();
 
-                    if (estSelect() == true)
+                    if (estSelect())
                     {
                         objDevices device = Devices.getDeviceByID(getSelectGrid());
                         if (device != null)
