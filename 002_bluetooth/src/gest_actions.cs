@@ -423,7 +423,7 @@ namespace bluetooth
         /// For a new campaign: idAction stays null, so GetAction starts from an empty objCampagnes
         /// and saving inserts.
         /// </summary>
-        public gest_actions(string strModule, bool temp)
+        public gest_actions(string strModule, bool nouvelleCampagne)
         {
             try
             {
