@@ -91,13 +91,13 @@ namespace bluetooth
         {
             // Only a complete form produces a new PNG. Otherwise the campaign's file is kept, or
             // an empty string is returned when there is none.
-            if ((!string.IsNullOrEmpty(this.txtNomFichier.Text) && ((this.cbColFond.SelectedIndex >= 0) && (this.cbColTexte.SelectedIndex >= 0))) && !string.IsNullOrEmpty(this.txtEncodeData.Text))
+            if (!string.IsNullOrEmpty(this.txtNomFichier.Text) && this.cbColFond.SelectedIndex >= 0 && this.cbColTexte.SelectedIndex >= 0 && !string.IsNullOrEmpty(this.txtEncodeData.Text))
             {
                 using (Image qrcode = this.genPng())
                 {
                     qrcode.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.txtNomFichier.Text + ".png"), ImageFormat.Png);
                 }
-                return (this.txtNomFichier.Text + ".png");
+                return this.txtNomFichier.Text + ".png";
             }
             if (this.campagne != null)
             {
@@ -117,7 +117,7 @@ namespace bluetooth
             this.lis_erreur.Clear();
             // For an existing campaign without force, only the picture and the data to encode are
             // checked below, as GetFile may still generate from them.
-            if ((this.campagne == null) || force)
+            if (this.campagne == null || force)
             {
                 if (this.cbColFond.SelectedIndex < 0)
                 {
@@ -164,7 +164,7 @@ namespace bluetooth
                     this.lis_erreur.Add(resmgr.GetString("uc_qrcode_6"));
                 }
             }
-            return (this.lis_erreur.Count == 0);
+            return this.lis_erreur.Count == 0;
         }
 
         public Bitmap genPng()
