@@ -91,13 +91,13 @@ namespace bluetooth
         {
             // Only a complete form produces a new PNG. Otherwise the campaign's file is kept, or
             // an empty string is returned when there is none.
-            if ((!string.IsNullOrEmpty(this.txtNomFichier.Text) && ((this.cbColFond.SelectedIndex >= 0) && (this.cbColTexte.SelectedIndex >= 0))) && !string.IsNullOrEmpty(this.txtEncodeData.Text))
+            if (!string.IsNullOrEmpty(this.txtNomFichier.Text) && this.cbColFond.SelectedIndex >= 0 && this.cbColTexte.SelectedIndex >= 0 && !string.IsNullOrEmpty(this.txtEncodeData.Text))
             {
                 using (Image qrcode = this.genPng())
                 {
                     qrcode.Save(System.IO.Path.Combine(Application.StartupPath, "data", "objets", this.txtNomFichier.Text + ".png"), ImageFormat.Png);
                 }
-                return (this.txtNomFichier.Text + ".png");
+                return this.txtNomFichier.Text + ".png";
             }
             if (this.campagne != null)
             {
@@ -117,7 +117,7 @@ namespace bluetooth
             this.lis_erreur.Clear();
             // For an existing campaign without force, only the picture and the data to encode are
             // checked below, as GetFile may still generate from them.
-            if ((this.campagne == null) || force)
+            if (this.campagne == null || force)
             {
                 if (this.cbColFond.SelectedIndex < 0)
                 {
@@ -164,7 +164,7 @@ namespace bluetooth
                     this.lis_erreur.Add(resmgr.GetString("uc_qrcode_6"));
                 }
             }
-            return (this.lis_erreur.Count == 0);
+            return this.lis_erreur.Count == 0;
         }
 
         public Bitmap genPng()
@@ -178,11 +178,11 @@ namespace bluetooth
             int coteQrCode = (int) (redimX * 0.8);
             Bitmap objBitmap = new Bitmap(redimX, redimY, PixelFormat.Format32bppArgb);
             Graphics objGraphics = Graphics.FromImage(objBitmap);
-            RectangleF e = new RectangleF(0f, 5f, (float) redimX, (float) ((redimX - coteQrCode) / 2));
+            RectangleF bandeTexte = new RectangleF(0f, 5f, redimX, (redimX - coteQrCode) / 2);
             StringFormat stringFormat = new StringFormat();
             // SelectedValue and SelectedItem must be set. Callers guard this through checkForm or
             // GetFile's own test, since an empty colour selection would throw here.
-            Font objFont = new Font("Arial", (float) Convert.ToInt32(this.cbTaille.SelectedValue.ToString()));
+            Font objFont = new Font("Arial", Convert.ToInt32(this.cbTaille.SelectedValue.ToString()));
             Color colTexte = Color.FromName(this.cbColTexte.SelectedItem.ToString());
             Color colFond = Color.FromName(this.cbColFond.SelectedItem.ToString());
             // Order matters. The colour fill comes first, then the optional picture stretched over
@@ -203,7 +203,7 @@ namespace bluetooth
             stringFormat.Alignment = StringAlignment.Center;
             using (Brush brush = new SolidBrush(colTexte))
             {
-                objGraphics.DrawString(this.txtContenu.Text, objFont, brush, e, stringFormat);
+                objGraphics.DrawString(this.txtContenu.Text, objFont, brush, bandeTexte, stringFormat);
             }
             objGraphics.Flush();
             objGraphics.Dispose();
@@ -288,15 +288,13 @@ namespace bluetooth
                 QRCodeVersion = 5,
                 QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M
             };
-            string myData = this.txtEncodeData.Text;
-            return encoder.Encode(myData);
+            return encoder.Encode(this.txtEncodeData.Text);
         }
 
         private void cbCol_DrawItem(object sender, DrawItemEventArgs e)
         {
-            Rectangle rect;
             Graphics gObj = e.Graphics;
-            rect = e.Bounds;
+            Rectangle rect = e.Bounds;
             // Index is -1 when the box draws with no item, so nothing is painted.
             if (e.Index >= 0)
             {
@@ -304,7 +302,7 @@ namespace bluetooth
                 Font objFont = new Font("Arial", 9f, FontStyle.Regular);
                 Color colBoucle = Color.FromName(col);
                 Brush brush = new SolidBrush(colBoucle);
-                gObj.DrawString(col, objFont, Brushes.Black, (float) rect.X, (float) rect.Top);
+                gObj.DrawString(col, objFont, Brushes.Black, rect.X, rect.Top);
                 // The swatch starts 110 px in, to the right of the colour name.
                 gObj.FillRectangle(brush, rect.X + 110, rect.Y + 5, rect.Width - 10, rect.Height - 10);
                 objFont.Dispose();
