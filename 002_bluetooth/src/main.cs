@@ -9,6 +9,7 @@ using System.Globalization;
 using System.Resources;
 using System.Reflection;
 using DalBalBluetoothAppl;
+using DalBalBluetoothAppl.Bal;
 using Guifreaks.NavigationBar;
 
 namespace bluetooth
@@ -628,7 +629,7 @@ namespace bluetooth
             this.panel_contenu.Controls.Clear();
             // The key passed here must match the [module] key read in loadConfigApplication.
             // Renaming one without the other unlinks the menu switch from the page it opens.
-            gest_actions uc = new gest_actions("moduleCoupon", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeCoupon, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
@@ -641,7 +642,7 @@ namespace bluetooth
         private void pbAddImage_Click(object sender, EventArgs e)
         {
             this.panel_contenu.Controls.Clear();
-            gest_actions uc = new gest_actions("moduleImage", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeImage, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
@@ -654,7 +655,7 @@ namespace bluetooth
         private void pbAddVideo_Click(object sender, EventArgs e)
         {
             this.panel_contenu.Controls.Clear();
-            gest_actions uc = new gest_actions("moduleVideo", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeVideo, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
@@ -667,7 +668,7 @@ namespace bluetooth
         private void pbpAddMusic_Click(object sender, EventArgs e)
         {
             this.panel_contenu.Controls.Clear();
-            gest_actions uc = new gest_actions("moduleMusic", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeMusic, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
@@ -680,7 +681,7 @@ namespace bluetooth
         private void pbAddVCard_Click(object sender, EventArgs e)
         {
             this.panel_contenu.Controls.Clear();
-            gest_actions uc = new gest_actions("moduleVcard", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeVcard, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
@@ -693,7 +694,7 @@ namespace bluetooth
         private void pbAddVCal_Click(object sender, EventArgs e)
         {
             this.panel_contenu.Controls.Clear();
-            gest_actions uc = new gest_actions("moduleVcal", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeVcal, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
@@ -706,7 +707,7 @@ namespace bluetooth
         private void pbAddFichier_Click(object sender, EventArgs e)
         {
             this.panel_contenu.Controls.Clear();
-            gest_actions uc = new gest_actions("moduleFichier", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeFichier, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
@@ -719,7 +720,7 @@ namespace bluetooth
         private void pbAddQRCode_Click(object sender, EventArgs e)
         {
             this.panel_contenu.Controls.Clear();
-            gest_actions uc = new gest_actions("moduleQRCode", true);
+            gest_actions uc = new gest_actions(TypesCampagnes.typeQRCode, true);
             // On ajoute le UserControl au panel central
             this.panel_contenu.Controls.Add(uc);
         }
